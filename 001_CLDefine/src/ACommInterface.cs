@@ -81,11 +81,11 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case CDefine.COMMUN_ON_RECV: AppOnRecv += delegateData.Invoke; break;
-                case CDefine.COMMUN_ON_EVENT: AppOnEvent += delegateData.Invoke; break;
+                case CDefine.CInterface.ONRECV: AppOnRecv += delegateData.Invoke; break;
+                case CDefine.CInterface.ONEVENT: AppOnEvent += delegateData.Invoke; break;
                 default: break;
             }
-            return CDefine.ERR_SUCCESS;
+            return CDefine.CReturn.SUCCESS;
         }
         // 데이터 입력
         // 메소드 정의
@@ -100,15 +100,15 @@ namespace CLDefine
                 // This literal code selects the init-library slot; keep it equal to whatever value
                 // callers send for init.
                 case 16010003: AppInitLibrary = delegateData.Invoke; break;
-                case CDefine.DLL_DESTROY_LIBRARY: AppDestroyLibrary = delegateData.Invoke; break;
-                case CDefine.DLL_RELOAD_LIBRARY: AppReloadLibrary = delegateData.Invoke; break;
-                case CDefine.DLL_SEND_DATA: AppSendData = delegateData.Invoke; break;
-                case CDefine.DLL_SEND_COMPLETE : AppSendComplete = delegateData.Invoke; break;
-                case CDefine.DLL_SET_DATA: AppSetData = delegateData.Invoke; break;
+                case CDefine.CInterface.DESTROYLIBRARY: AppDestroyLibrary = delegateData.Invoke; break;
+                case CDefine.CInterface.RELOADLIBRARY: AppReloadLibrary = delegateData.Invoke; break;
+                case CDefine.CInterface.SENDDATA: AppSendData = delegateData.Invoke; break;
+                case CDefine.CInterface.SENDCOMPLETE : AppSendComplete = delegateData.Invoke; break;
+                case CDefine.CInterface.SETDATA: AppSetData = delegateData.Invoke; break;
                 default: break;
             }
 
-            return CDefine.ERR_SUCCESS;
+            return CDefine.CReturn.SUCCESS;
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case CDefine.SET_DATA_INT: AppSetDataInt = delegateData; nResult = CDefine.ERR_SUCCESS; break;
+                case CDefine.CInterface.SETDATAINT: AppSetDataInt = delegateData; nResult = CDefine.CReturn.SUCCESS; break;
                 default: break;
             }
 
@@ -142,7 +142,7 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case CDefine.SET_DATA_STR: AppSetDataStr = delegateData; nResult = CDefine.ERR_SUCCESS; break;
+                case CDefine.CInterface.SETDATASTR: AppSetDataStr = delegateData; nResult = CDefine.CReturn.SUCCESS; break;
                 default: break;
             }
 
@@ -169,11 +169,11 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case CDefine.GET_DATA: AppGetData = delegateData.Invoke; break;
+                case CDefine.CInterface.GETDATA: AppGetData = delegateData.Invoke; break;
                 default: break;
             }
 
-            return CDefine.ERR_SUCCESS;
+            return CDefine.CReturn.SUCCESS;
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case CDefine.GET_DATA_INT: AppGetDataInt = delegateData; nResult = CDefine.ERR_SUCCESS; break;
+                case CDefine.CInterface.GETDATAINT: AppGetDataInt = delegateData; nResult = CDefine.CReturn.SUCCESS; break;
                 default: break;
             }
 
@@ -205,7 +205,7 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                case CDefine.GET_DATA_STR: AppGetDataStr = delegateData; nResult = CDefine.ERR_SUCCESS; break;
+                case CDefine.CInterface.GETDATASTR: AppGetDataStr = delegateData; nResult = CDefine.CReturn.SUCCESS; break;
                 default: break;
             }
 

@@ -18,41 +18,41 @@ namespace CLDefine
             strName = strName.Trim();
             strValue = strValue.Trim();
 
-            if (strName == "DEFINE") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "NAME") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "CODE") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "AUTHORITY") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "BEGIN") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "CAP") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "CODEMATCH") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "CONTENTS") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
+            if (strName == "DEFINE") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "NAME") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "CODE") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "AUTHORITY") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "BEGIN") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "CAP") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "CODEMATCH") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "CONTENTS") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
             else if (strName == "COUNTRY")
             {
-                clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
+                clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
                 // If COUNTRY comes before VERSION, this code takes precedence over the third
                 // version token, which is used only when no country is set.
                 clAttribute.ItemVerCountry = CDefine.CCountry.GetCode(strValue);
                 clAttribute.ItemCountryName = strValue;
             }
-            else if (strName == "DATA") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "DEFAULT") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "EDITTYPE") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "LEN") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "LEVEL") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "MAX") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "MIN") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "MODEL") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "PARENT") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "USE") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "VARIANT") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "VENDOR") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "FORM") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "INDEX") clAttribute.VarTypeCode = CDefine.DATA_TYPE_INT;
-            else if (strName == "FIELD") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
-            else if (strName == "SOURCE") clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
+            else if (strName == "DATA") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "DEFAULT") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "EDITTYPE") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "LEN") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "LEVEL") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "MAX") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "MIN") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "MODEL") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "PARENT") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "USE") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "VARIANT") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "VENDOR") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "FORM") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "INDEX") clAttribute.VarTypeCode = CDefine.CData.CLASS_I32;
+            else if (strName == "FIELD") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
+            else if (strName == "SOURCE") clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
             else if (strName == "VERSION")
             {
-                clAttribute.VarTypeCode = CDefine.DATA_TYPE_STRING;
+                clAttribute.VarTypeCode = CDefine.CData.CLASS_STR;
 
                 clAttribute.ItemVerString = strValue;
 
@@ -71,7 +71,7 @@ namespace CLDefine
                         case 2:
                             if (clAttribute.ItemVerCountry < 1)
                             {
-                                clAttribute.ItemVerCountry = CDefine.COUNTRY_BASE_CODE + Convert.ToInt32(strTokenVal);
+                                clAttribute.ItemVerCountry = CDefine.GRP_COUNTRY * CDefine.OFFSET_GROUP + Convert.ToInt32(strTokenVal);
                             }
 
                             if (string.IsNullOrEmpty(clAttribute.ItemCountryName))
@@ -92,15 +92,15 @@ namespace CLDefine
             // not.
             clAttribute.ItemCode = CDefine.CElement.GetCode(strName);
             clAttribute.ItemName = strName;
-            clAttribute.ItemType = CDefine.DATA_TYPE_ATTRIBUTE;
+            clAttribute.ItemType = CDefine.CData.CLASS_ATTRIBUTE;
             
             clAttribute.VarTypeName = CDefine.CData.GetName(clAttribute.VarTypeCode);
             clAttribute.StrValue = strValue;
 
             switch ( clAttribute.VarTypeCode )
             {
-                case CDefine.DATA_TYPE_SHORT:
-                case CDefine.DATA_TYPE_INT:
+                case CDefine.CData.CLASS_I16:
+                case CDefine.CData.CLASS_I32:
                 // This literal type code is also parsed as an int, alongside short and int.
                 case 12010004:
                     // A numeric-typed attribute with an empty or non-numeric value throws

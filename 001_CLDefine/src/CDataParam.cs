@@ -88,7 +88,7 @@ namespace CLDefine
         /// </summary>
         public int DelData(int nIndex)
         {
-            int nResult = CDefine.ERR_SUCCESS;
+            int nResult = CDefine.CReturn.SUCCESS;
             return nResult;
         }
         private ArrayList m_arrData;

@@ -11,7 +11,7 @@ namespace CLDefine
     {
         public CDataRecord()
         {
-            DataType = CDefine.DATA_TYPE_RECORD;
+            DataType = CDefine.CData.CLASS_DATARECORD;
 
             if (m_mapData == null)
             {

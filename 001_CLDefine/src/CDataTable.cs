@@ -91,10 +91,10 @@ namespace CLDefine
 
             switch ( nType )
             {
-                case CDefine.DATA_TYPE_SHORT: colType = typeof(Int16); break;
-                case CDefine.DATA_TYPE_INT: colType = typeof(Int32); break;
-                case CDefine.DATA_TYPE_STRING: colType = typeof(string); break;
-                case CDefine.DATA_TYPE_DATETIME: colType = typeof(DateTime); break;
+                case CDefine.CData.CLASS_I16: colType = typeof(Int16); break;
+                case CDefine.CData.CLASS_I32: colType = typeof(Int32); break;
+                case CDefine.CData.CLASS_STR: colType = typeof(string); break;
+                case CDefine.CData.CLASS_TME: colType = typeof(DateTime); break;
                 default: break;
             }
 

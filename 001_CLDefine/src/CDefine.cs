@@ -1746,6 +1746,7 @@ namespace CLDefine
             public const int CLASS_DATAROW = 12010021;
             public const int CLASS_DATACOLUMN = 12010022;
             public const int CLASS_VERSION = 12010023;
+            public const int CLASS_ATTRIBUTE = 12010024;
             public const int CLASS_COMM_TRANSDATA = 12010039;
 
             public const int CLASS_DBINFO = 12010101;

@@ -191,7 +191,7 @@ namespace WTM_Works
 
             m_CommType = commType;
 
-            if (commType == CDefine.WTMCommType.WTMTCP)
+            if (commType == CDefine.WTMCommType.TCPIP)
             {
                 clCmd.CommandMain = (int)CECommand.CMD_COMM_MAIN;
                 clCmd.CommandSub = (int)CECommand.CMD_DEVICE_DLC_COM;
@@ -239,7 +239,7 @@ namespace WTM_Works
             {
                 string strPortInfo = "";
 
-                if (commType == CDefine.WTMCommType.WTMTCP)
+                if (commType == CDefine.WTMCommType.TCPIP)
                 {
                     strPortInfo = string.Format("{0}:{1}", ipAddr, ipPort);
                 }
@@ -289,7 +289,7 @@ namespace WTM_Works
             clCmd.CommandSub = (int)CECommand.CMD_DEVICE_DLC_COM;
             clCmd.TargetNetworkId = 0;
 
-            if (m_CommType == CDefine.WTMCommType.WTMTCP)
+            if (m_CommType == CDefine.WTMCommType.TCPIP)
             {
                 clCmd.TargetDeviceType = (int)CECommType.TYPE_DEVICE_DLC_TCP;
             }
@@ -337,7 +337,7 @@ namespace WTM_Works
 
             m_CommType = commType;
 
-            if (commType == CDefine.WTMCommType.WTMTCP)
+            if (commType == CDefine.WTMCommType.TCPIP)
             {
                 clCmd.TargetDeviceType = (int)CECommType.TYPE_DEVICE_DLC_TCP;
             }
@@ -375,7 +375,7 @@ namespace WTM_Works
             cmd.CommandSub = (int)CECommand.CMD_COMM_SUB;
             cmd.TargetNetworkId = 0;
 
-            if (m_CommType == CDefine.WTMCommType.WTMTCP)
+            if (m_CommType == CDefine.WTMCommType.TCPIP)
             {
                 cmd.TargetDeviceType = (int)CECommType.TYPE_DEVICE_DLC_TCP;
             }
@@ -437,7 +437,7 @@ namespace WTM_Works
             clCmd.CommandSub = (int)CECommand.CMD_WRITE;
             clCmd.TargetNetworkId = 0;
 
-            if (m_CommType == CDefine.WTMCommType.WTMTCP)
+            if (m_CommType == CDefine.WTMCommType.TCPIP)
             {
                 clCmd.TargetDeviceType = (int)CECommType.TYPE_DEVICE_DLC_TCP;
             }
@@ -469,7 +469,7 @@ namespace WTM_Works
             clCmd.CommandSub = (int)CECommand.CMD_COMM_SUB;
             clCmd.TargetNetworkId = 0;
 
-            if (m_CommType == CDefine.WTMCommType.WTMTCP)
+            if (m_CommType == CDefine.WTMCommType.TCPIP)
             {
                 clCmd.TargetDeviceType = (int)CECommType.TYPE_DEVICE_DLC_TCP;
             }
@@ -546,7 +546,7 @@ namespace WTM_Works
             }
             else if (m_curProtocol == 1)
             {
-                if (m_CommType == CDefine.WTMCommType.WTMSerial)
+                if (m_CommType == CDefine.WTMCommType.Serial)
                 {
                     // RTU request: the ID, function 3, register address high byte fixed at 0 with
                     // the code cast to one byte as the low byte, a count of 1 or 2, then a CRC
@@ -577,7 +577,7 @@ namespace WTM_Works
                     buffer[i++] = tCrc[0];
                     buffer[i++] = tCrc[1];
                 }
-                else if (m_CommType == CDefine.WTMCommType.WTMTCP)
+                else if (m_CommType == CDefine.WTMCommType.TCPIP)
                 {
                     // MBAP header: the transaction ID high byte first, protocol ID 0, then length
                     // 6 for the unit ID plus the five PDU bytes. No CRC follows on TCP.
@@ -654,7 +654,7 @@ namespace WTM_Works
             }
             else if (m_curProtocol == 1)
             {
-                if (m_CommType == CDefine.WTMCommType.WTMSerial)
+                if (m_CommType == CDefine.WTMCommType.Serial)
                 {
                     buffer[i++] = (byte)nID;
                     buffer[i++] = 3;
@@ -680,7 +680,7 @@ namespace WTM_Works
                     buffer[i++] = tCrc[0];
                     buffer[i++] = tCrc[1];
                 }
-                else if (m_CommType == CDefine.WTMCommType.WTMTCP)
+                else if (m_CommType == CDefine.WTMCommType.TCPIP)
                 {
                     UInt16 nId = GetTransactionID();
                     tCrc = BitConverter.GetBytes(nId);
@@ -766,7 +766,7 @@ namespace WTM_Works
             }
             else if (m_curProtocol == 1)
             {
-                if (m_CommType == CDefine.WTMCommType.WTMSerial)
+                if (m_CommType == CDefine.WTMCommType.Serial)
                 {
                     buffer[i++] = (byte)m_curID;
                     buffer[i++] = 3;
@@ -792,7 +792,7 @@ namespace WTM_Works
                     buffer[i++] = tCrc[0];
                     buffer[i++] = tCrc[1];
                 }
-                else if (m_CommType == CDefine.WTMCommType.WTMTCP)
+                else if (m_CommType == CDefine.WTMCommType.TCPIP)
                 {
                     UInt16 nId = GetTransactionID();
                     tCrc = BitConverter.GetBytes(nId);
@@ -995,7 +995,7 @@ namespace WTM_Works
             }
             else if (m_curProtocol == 1)
             {
-                if (m_CommType == CDefine.WTMCommType.WTMSerial)
+                if (m_CommType == CDefine.WTMCommType.Serial)
                 {
                     // RTU write: function 6 with one 16-bit value, or function 16 with the
                     // address, a register count of 2, a byte count of 4 and four value bytes. The
@@ -1041,7 +1041,7 @@ namespace WTM_Works
                     buffer[i++] = tCrc[0];
                     buffer[i++] = tCrc[1];
                 }
-                else if (m_CommType == CDefine.WTMCommType.WTMTCP)
+                else if (m_CommType == CDefine.WTMCommType.TCPIP)
                 {
                     UInt16 nId = 0;
 
@@ -1403,7 +1403,7 @@ namespace WTM_Works
 
                 return;
             }
-            if (clSendInfo.ackData == CDefine.DlcAckData.CMD_ACK_REQ_SUCCESS)
+            if (clSendInfo.ackData == CDefine.DlcAckData.Success)
             {
                 m_CommInterface.SendComplete(null, null);
             }
@@ -1496,23 +1496,23 @@ namespace WTM_Works
         {
             switch (ackData)
             {
-                case CDefine.DlcAckData.CMD_ACK_REQ_UNKNOWNDATA:
+                case CDefine.DlcAckData.UnknownData:
                     m_blDataProcessing = false;
                     SetStatusCommState("Error - Unknowndata");
                     break;
 
-                case CDefine.DlcAckData.CMD_ACK_REQ_RETRY:
+                case CDefine.DlcAckData.Retry:
                     m_blDataProcessing = false;
                     SetStatusCommState("Retry...");
                     OnWriteLed();
                     break;
 
-                case CDefine.DlcAckData.CMD_ACK_REQ_RETRY_OVER:
+                case CDefine.DlcAckData.RetryOver:
                     m_blDataProcessing = false;
                     SetStatusCommState("Retry over!");
                     break;
 
-                case CDefine.DlcAckData.CMD_ACK_REQ_NO_SUCCESS:
+                case CDefine.DlcAckData.Fail:
                     m_blDataProcessing = false;
                     SetStatusCommState("Error - Data Error");
                     break;                
@@ -1652,11 +1652,12 @@ namespace WTM_Works
         //TCP Search창을 들어갔을 때 처리해주는 함수
         public void SetCommDetect()
         {
-            // Only redirects replies to the detect page; pnlContents is not touched.
+            // Shows the search window and redirects replies to it; pnlContents is not touched.
             if (m_frmCommDetect == null)
             {
                 m_frmCommDetect = new frmCommDetect(this);
             }
+            m_frmCommDetect.Show(this);
             m_curMode = DF_MODE_COMMDETECT;
         }
 
@@ -1730,7 +1731,7 @@ namespace WTM_Works
 
             if (isWrite)
             {
-                if (m_CommType == CDefine.WTMCommType.WTMSerial)
+                if (m_CommType == CDefine.WTMCommType.Serial)
                 {
                     CFileIO.WriteProfileString("PORT", "USE_ID", m_curID.ToString(), m_iniConfig);
                 }
@@ -2046,7 +2047,7 @@ namespace WTM_Works
                                 {
                                     if (!CheckSum(ref m_queueBuf, 0x0E))
                                     {
-                                        clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_CRC_ERROR;
+                                        clSendInfo.ackData = CDefine.DlcAckData.ChecksumError;
                                         clSendInfo.nID = -1;
                                         clSendInfo.strHexData = ConvertHexString(ref m_queueBuf);
                                         m_Main.RecvData(clSendInfo);
@@ -2118,7 +2119,7 @@ namespace WTM_Works
                                 }
                                 else
                                 {
-                                    clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_UNKNOWNDATA;
+                                    clSendInfo.ackData = CDefine.DlcAckData.UnknownData;
                                     clSendInfo.nID = -1;
                                     clSendInfo.strHexData = ConvertHexString(ref m_queueBuf);
                                     m_Main.RecvData(clSendInfo);
@@ -2137,7 +2138,7 @@ namespace WTM_Works
                                     {
                                         if (!CheckSum(ref m_queueBuf, 26))
                                         {
-                                            clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_CRC_ERROR;
+                                            clSendInfo.ackData = CDefine.DlcAckData.ChecksumError;
                                             clSendInfo.nID = -1;
                                             clSendInfo.strHexData = ConvertHexString(ref m_queueBuf);
                                             m_Main.RecvData(clSendInfo);
@@ -2275,7 +2276,7 @@ namespace WTM_Works
                                     }
                                     else
                                     {
-                                        clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_UNKNOWNDATA;
+                                        clSendInfo.ackData = CDefine.DlcAckData.UnknownData;
                                         clSendInfo.nID = -1;
                                         clSendInfo.strHexData = ConvertHexString(ref m_queueBuf);
                                         m_Main.RecvData(clSendInfo);
@@ -2284,7 +2285,7 @@ namespace WTM_Works
                                 }
                                 else
                                 {
-                                    clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_UNKNOWNDATA;
+                                    clSendInfo.ackData = CDefine.DlcAckData.UnknownData;
                                     clSendInfo.nID = -1;
                                     clSendInfo.strHexData = ConvertHexString(ref m_queueBuf);
                                     m_Main.RecvData(clSendInfo);
@@ -2327,6 +2328,7 @@ namespace WTM_Works
 
                                             nID = Convert.ToInt16(255 - tbuffer[4]);
 
+                                            clSendInfo.nID = nID;
                                             clSendInfo.ackData = SetAckData(tbuffer[1]);
                                             clSendInfo.strCommand = strCommand;
                                             clSendInfo.strValue = strValue.Trim();
@@ -2414,7 +2416,7 @@ namespace WTM_Works
                 // write reply is the 8-byte echo of function 6 or the 8-byte answer to function
                 // 16. TCP replaces the ID and CRC with the 7-byte MBAP header, giving 11, 13 and
                 // 12 bytes.
-                if (m_Main.m_CommType == CDefine.WTMCommType.WTMSerial)
+                if (m_Main.m_CommType == CDefine.WTMCommType.Serial)
                 {
                     //서버가 7Byte(WORD 하나)가 아닐 경우는 9
                     if(m_Main.m_curRequest == DF_MODE_READ)
@@ -2478,7 +2480,7 @@ namespace WTM_Works
 
                         if (m_queueBuf.Count != 0)
                         {
-                            if (m_Main.m_CommType == CDefine.WTMCommType.WTMTCP)
+                            if (m_Main.m_CommType == CDefine.WTMCommType.TCPIP)
                             {
                                 // On TCP a reply must open with the high and then the low byte of
                                 // that transaction ID. A wrong first byte is dropped alone; a
@@ -2518,8 +2520,8 @@ namespace WTM_Works
                             //16bit 1 워드를 읽어왔을 때 7Byte
                             if (((m_queueBuf.Count >= nSlaveLen) && (bDouble == false)) ||
                                 ((m_queueBuf.Count >= nMasterLen) && (bDouble != false)) ||
-                                (((m_Main.m_CommType == CDefine.WTMCommType.WTMSerial) && (m_queueBuf.Count == 5))
-                                || ((m_Main.m_CommType == CDefine.WTMCommType.WTMTCP) && (m_queueBuf.Count == 9))))
+                                (((m_Main.m_CommType == CDefine.WTMCommType.Serial) && (m_queueBuf.Count == 5))
+                                || ((m_Main.m_CommType == CDefine.WTMCommType.TCPIP) && (m_queueBuf.Count == 9))))
                             {
                                 // The outer test fires when the queue reaches the expected size
                                 // for the register width, or the exception size: 5 bytes on
@@ -2527,14 +2529,14 @@ namespace WTM_Works
                                 // nothing is taken and the queue keeps filling.
                                 if (m_queueBuf.Count == nSlaveLen && (bDouble == false))
                                 {
-                                    if (m_Main.m_CommType == CDefine.WTMCommType.WTMSerial)
+                                    if (m_Main.m_CommType == CDefine.WTMCommType.Serial)
                                     {
                                         // Modbus TCP frames carry no CRC, so only serial replies
                                         // are checked. A failed CRC reports CRC_ERROR and stops
                                         // reading this buffer.
                                         if (CheckSumCRCQue(ref m_queueBuf, nSlaveLen) == false)
                                         {
-                                            clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_CRC_ERROR;
+                                            clSendInfo.ackData = CDefine.DlcAckData.ChecksumError;
                                             clSendInfo.nID = -1;
                                             clSendInfo.strHexData = ConvertHexString(ref m_queueBuf);
                                             m_Main.RecvData(clSendInfo);
@@ -2554,18 +2556,18 @@ namespace WTM_Works
 
                                     clSendInfo.strCommand = m_CommModBus.Name;
                                     clSendInfo.strHexData = ConvertHexString(tbuffer);
-                                    clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_SUCCESS;
+                                    clSendInfo.ackData = CDefine.DlcAckData.Success;
                                     clSendInfo.strValue = strValue;
 
                                     m_Main.RecvData(clSendInfo);
                                 }
                                 else if (m_queueBuf.Count == nMasterLen && bDouble != false)
                                 {
-                                    if (m_Main.m_CommType == CDefine.WTMCommType.WTMSerial)
+                                    if (m_Main.m_CommType == CDefine.WTMCommType.Serial)
                                     {
                                         if (CheckSumCRCQue(ref m_queueBuf, nMasterLen) == false)
                                         {
-                                            clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_CRC_ERROR;
+                                            clSendInfo.ackData = CDefine.DlcAckData.ChecksumError;
                                             clSendInfo.nID = -1;
                                             clSendInfo.strHexData = ConvertHexString(ref m_queueBuf);
                                             m_Main.RecvData(clSendInfo);
@@ -2594,12 +2596,12 @@ namespace WTM_Works
 
                                     clSendInfo.strCommand = m_CommModBus.Name;
                                     clSendInfo.strHexData = ConvertHexString(tbuffer);
-                                    clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_SUCCESS;
+                                    clSendInfo.ackData = CDefine.DlcAckData.Success;
                                     clSendInfo.strValue = strValue;
 
                                     m_Main.RecvData(clSendInfo);
                                 }
-                                else if (m_Main.m_CommType == CDefine.WTMCommType.WTMSerial && m_queueBuf.Count == 5)
+                                else if (m_Main.m_CommType == CDefine.WTMCommType.Serial && m_queueBuf.Count == 5)
                                 {
                                     // Serial exception reply: the ID, the function with bit 7 set,
                                     // an exception code and two CRC bytes. It is passed on as
@@ -2611,12 +2613,12 @@ namespace WTM_Works
 
                                         clSendInfo.strCommand = m_CommModBus.Name;
                                         clSendInfo.strHexData = ConvertHexString(tbuffer);                                      
-                                        clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_NO_SUCCESS;
+                                        clSendInfo.ackData = CDefine.DlcAckData.Fail;
 
                                         m_Main.RecvData(clSendInfo);
                                     }                                 
                                 }
-                                else if (m_Main.m_CommType == CDefine.WTMCommType.WTMTCP && m_queueBuf.Count == 9)
+                                else if (m_Main.m_CommType == CDefine.WTMCommType.TCPIP && m_queueBuf.Count == 9)
                                 {
                                     // TCP exception reply: the 7-byte MBAP header, the function
                                     // with bit 7 set at index 7, then the exception code.
@@ -2627,7 +2629,7 @@ namespace WTM_Works
 
                                         clSendInfo.strCommand = m_CommModBus.Name;
                                         clSendInfo.strHexData = ConvertHexString(tbuffer);
-                                        clSendInfo.ackData = CDefine.DlcAckData.CMD_ACK_REQ_NO_SUCCESS;
+                                        clSendInfo.ackData = CDefine.DlcAckData.Fail;
 
                                         m_Main.RecvData(clSendInfo);
                                     }
@@ -2769,11 +2771,11 @@ namespace WTM_Works
             {
                 if (data == 'G')
                 {
-                    return CDefine.DlcAckData.CMD_ACK_REQ_SUCCESS;
+                    return CDefine.DlcAckData.Success;
                 }
                 else
                 {
-                    return CDefine.DlcAckData.CMD_ACK_REQ_NO_SUCCESS;
+                    return CDefine.DlcAckData.Fail;
                 }
             }
 
@@ -2802,13 +2804,13 @@ namespace WTM_Works
                         switch (strState)
                         {
                             case "ST":
-                                clInfo.State = CDefine.DlcWeightState.STABLE;
+                                clInfo.State = CDefine.DlcWeightState.Stable;
                                 break;
                             case "US":
-                                clInfo.State = CDefine.DlcWeightState.UNSTABLE;
+                                clInfo.State = CDefine.DlcWeightState.Unstatble;
                                 break;
                             case "OL":
-                                clInfo.State = CDefine.DlcWeightState.OVERLOAD;
+                                clInfo.State = CDefine.DlcWeightState.Overload;
                                 break;
                         }
 

@@ -977,7 +977,7 @@ namespace WTM_Works
 
 		/// <summary>
 		/// Sends one setting to the device. The step is not advanced here: OnRecv advances it when
-		/// the device answers with SEND_GET_RES, so every step that calls SetData waits for that
+		/// the device answers with Success, so every step that calls SetData waits for that
 		/// reply.
 		/// </summary>
 		private void SetData(string strCommand, int nValue)
@@ -1045,7 +1045,7 @@ namespace WTM_Works
 			string strTemp = string.Empty;
 			switch (clSendInfo.ackData)
 			{
-				case CDefine.DlcAckData.SEND_GET_RES:
+				case CDefine.DlcAckData.Success:
 					switch (clSendInfo.strCommand)
 					{
 						case "ZC":
@@ -1210,11 +1210,9 @@ namespace WTM_Works
 							break;
 					}
 					break;
-				case CDefine.DlcAckData.SEND_GET_DENY:
-					break;
 				// A denied setting clears the wait state without advancing, so pressing Next
 				// resends the same step.
-				case CDefine.DlcAckData.SEND_SET_DENY:
+				case CDefine.DlcAckData.Fail:
 					WaitSetControls(false);
 					MessageBox.Show("Calibration data fail!", "WTM-Works", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					break;

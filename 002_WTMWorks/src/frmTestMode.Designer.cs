@@ -774,10 +774,10 @@ namespace WTM_Works
             }
             switch (clSendInfo.ackData)
             {
-                case CLDefine.CDefine.DlcAckData.DLC_ACK_OK:
+                case CLDefine.CDefine.DlcAckData.Success:
                     strAck = "OK";
                     break;
-                case CLDefine.CDefine.DlcAckData.DLC_ACK_NG:
+                case CLDefine.CDefine.DlcAckData.Fail:
                     strAck = "Fail!";
                     break;
             }
@@ -790,12 +790,12 @@ namespace WTM_Works
 
             progressBar.Maximum = this.m_sendTotalCount;
 
-            if (progressBar.Maximum >= this.m_curSendNextIndex && clSendInfo.ackData == CLDefine.CDefine.DlcAckData.DLC_ACK_OK)
+            if (progressBar.Maximum >= this.m_curSendNextIndex && clSendInfo.ackData == CLDefine.CDefine.DlcAckData.Success)
             {
                 progressBar.Value = this.m_curSendNextIndex;  
             }
 
-            if (this.m_curSendNextIndex == this.m_sendTotalCount && clSendInfo.ackData == CLDefine.CDefine.DlcAckData.DLC_ACK_OK)
+            if (this.m_curSendNextIndex == this.m_sendTotalCount && clSendInfo.ackData == CLDefine.CDefine.DlcAckData.Success)
             {
                 tmrDelay.Enabled = true;
             }
@@ -908,10 +908,10 @@ namespace WTM_Works
         {
             switch (clSendInfo.ackData)
             {
-                case CLDefine.CDefine.DlcAckData.DLC_ACK_OK:
+                case CLDefine.CDefine.DlcAckData.Success:
                     UpdateParaList(clSendInfo.strCommand, clSendInfo.strValue);
                     break;
-                case CLDefine.CDefine.DlcAckData.DLC_ACK_NG:
+                case CLDefine.CDefine.DlcAckData.Fail:
                     break;
             }
         }

@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Forms;
+
+namespace WTM_Works
+{
+	public partial class frmOptionParameters : UserControl
+	{
+		MainFrame m_Main;
+
+		public frmOptionParameters(MainFrame pMain)
+		{
+			m_Main = pMain;
+		}
+
+		public void ActivateForm()
+		{
+			m_Main.CheckIsOpen();
+		}
+
+		public void OnRecv(CSendInfo clSendInfo)
+		{
+		}
+
+		public void Close()
+		{
+		}
+
+		public void SetAckStatus(CLDefine.CDefine.DlcAckData ackData)
+		{
+		}
+	}
+}
