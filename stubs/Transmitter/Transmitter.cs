@@ -78,6 +78,8 @@ namespace Transmitter
                 device.Values["M" + (i + 1)] = mask[i];
                 device.Values["W" + (i + 1)] = gateway[i];
             }
+            // The serial register holds the number in the serial text, for Modbus reads.
+            device.Values[CDefine.ModBus.NAME_SERIAL] = (int)(long.Parse("0" + new string(strSerial.Where(char.IsDigit).ToArray())) % 65536);
             device.Values["LP"] = 502;
             device.Values["SP"] = 5001;
             lock (m_lock)
