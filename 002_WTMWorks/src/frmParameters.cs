@@ -3,15 +3,110 @@ using System.Windows.Forms;
 
 namespace WTM_Works
 {
+	/// <summary>
+	/// Reads and writes the transmitter's settings listed in Parameters.txt, one row each, grouped
+	/// as the list says. Only the VALUE column is edited.
+	/// </summary>
 	public partial class frmParameters : UserControl
 	{
+		#region Members.
 		MainFrame m_Main;
+		CParameterRun m_run;
 
+		private bool m_isFilling = false;
+		#endregion
+
+		#region connstructor
 		public frmParameters(MainFrame pMain)
 		{
+			InitializeComponent();
 			m_Main = pMain;
+
+			m_run = new CParameterRun(pMain, "Parameters.txt");
+			m_run.ParameterUpdated += ShowParameter;
+
+			InitControls();
+		}
+		#endregion
+
+		#region Initialize.
+		private void InitControls()
+		{
+			m_isFilling = true;
+			foreach (CStParameter clParameter in m_run.Parameters)
+			{
+				int nRow = grdList.Rows.Add(clParameter.Group, clParameter.Title, clParameter.Command, clParameter.Value, clParameter.Unit,
+					CParameterRun.LimitText(clParameter.Min), CParameterRun.LimitText(clParameter.Max), clParameter.Description, "");
+				grdList.Rows[nRow].Tag = clParameter;
+				if (clParameter.UseWrite == 0)
+				{
+					grdList.Rows[nRow].Cells[colValue.Index].ReadOnly = true;
+					grdList.Rows[nRow].Cells[colValue.Index].Style.BackColor = System.Drawing.Color.LightGray;
+				}
+			}
+			m_isFilling = false;
+		}
+		#endregion
+
+		#region Private Methods.
+		private void ShowParameter(CStParameter clParameter, bool isSuccess)
+		{
+			foreach (DataGridViewRow row in grdList.Rows)
+			{
+				if (row.Tag == clParameter)
+				{
+					m_isFilling = true;
+					row.Cells[colValue.Index].Value = clParameter.Value;
+					row.Cells[colStatus.Index].Value = isSuccess ? "OK" : "Fail";
+					row.Cells[colStatus.Index].Style.ForeColor = isSuccess ? System.Drawing.Color.Black : System.Drawing.Color.Red;
+					m_isFilling = false;
+				}
+			}
+
+			if (!m_run.IsRunning)
+			{
+				lblState.Text = "Completed";
+			}
+		}
+		#endregion
+
+		#region Event Handlers.
+		private void grdList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+		{
+			if (m_isFilling || e.RowIndex < 0 || e.ColumnIndex != colValue.Index)
+			{
+				return;
+			}
+
+			CStParameter clParameter = (CStParameter)grdList.Rows[e.RowIndex].Tag;
+			clParameter.Value = Convert.ToString(grdList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+			clParameter.flagChange = true;
+			grdList.Rows[e.RowIndex].Cells[colStatus.Index].Value = "";
 		}
 
+		private void btnRead_Click(object sender, EventArgs e)
+		{
+			foreach (DataGridViewRow row in grdList.Rows)
+			{
+				row.Cells[colStatus.Index].Value = "";
+			}
+			if (m_run.Read())
+			{
+				lblState.Text = "Reading...";
+			}
+		}
+
+		private void btnWrite_Click(object sender, EventArgs e)
+		{
+			grdList.EndEdit();
+			if (m_run.Write())
+			{
+				lblState.Text = m_run.IsRunning ? "Writing..." : "Completed";
+			}
+		}
+		#endregion
+
+		#region Public Methods.
 		public void ActivateForm()
 		{
 			m_Main.CheckIsOpen();
@@ -19,10 +114,13 @@ namespace WTM_Works
 
 		public void OnRecv(CSendInfo clSendInfo)
 		{
+			m_run.OnRecv(clSendInfo);
 		}
 
 		public void Close()
 		{
+			m_run.Close();
 		}
+		#endregion
 	}
 }

@@ -37,10 +37,14 @@ namespace WTMWorks.Tests
             File.WriteAllText(ConfigPath, string.Format(
                 "[COMMON]\nMODE={0}\nCOMM_TYPE=1\n[PORT]\nPORT_NO=3\nBAUDRATE=9600\nUSE_ID=1\nPROTOCOL={1}\n[TCP]\nIP_ADDRESS=127.0.0.1\nIP_PORT={2}\nUSE_ID=1\nPROTOCOL={1}\n",
                 strMode, nProtocol, Port));
-            foreach (string strFile in new[] { "CalData.txt" })
+            // The test host's folder stands for the program's: the lists that ship beside the exe
+            // go there too.
+            string strOutput = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string strFile in new[] { "Parameters.txt", "OptionParameters.txt" })
             {
-                File.Delete(Path.Combine(Application.StartupPath, strFile));
+                File.Copy(Path.Combine(strOutput, strFile), Path.Combine(Application.StartupPath, strFile), true);
             }
+            File.Delete(Path.Combine(Application.StartupPath, "CalData.txt"));
 
             m_tmrMessages.Interval = 50;
             m_tmrMessages.Tick += CloseMessageBoxes;
@@ -123,7 +127,7 @@ namespace WTMWorks.Tests
         /// </summary>
         public void Menu(int nIndex)
         {
-            typeof(MainFrame).GetMethod("MenuButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, new object[] { nIndex });
+            Invoke("MenuButton_Click", nIndex);
             System.Windows.Forms.Timer tmrDelay = (System.Windows.Forms.Timer)Field("tmrDelayChangeMenu");
             Pump(() => !tmrDelay.Enabled);
             Application.DoEvents();
@@ -145,6 +149,11 @@ namespace WTMWorks.Tests
         public string StatusComm
         {
             get { return ((ToolStripItem)Field("toolStripCommState")).Text; }
+        }
+
+        public void Invoke(string strMethod, params object[] args)
+        {
+            typeof(MainFrame).GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Main, args);
         }
 
         public object Field(string strName)

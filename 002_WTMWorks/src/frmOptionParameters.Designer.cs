@@ -1,0 +1,115 @@
+namespace WTM_Works
+{
+	partial class frmOptionParameters
+	{
+		private System.ComponentModel.IContainer components = null;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+		private void InitializeComponent()
+		{
+			this.grdList = new System.Windows.Forms.DataGridView();
+			this.colTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.btnRead = new System.Windows.Forms.Button();
+			this.btnWrite = new System.Windows.Forms.Button();
+			this.lblState = new System.Windows.Forms.Label();
+			((System.ComponentModel.ISupportInitialize)(this.grdList)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// grdList
+			// 
+			this.grdList.AllowUserToAddRows = false;
+			this.grdList.AllowUserToDeleteRows = false;
+			this.grdList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+			this.colTitle,
+			this.colValue,
+			this.colStatus});
+			this.grdList.Location = new System.Drawing.Point(10, 10);
+			this.grdList.Name = "grdList";
+			this.grdList.RowHeadersVisible = false;
+			this.grdList.Size = new System.Drawing.Size(830, 540);
+			this.grdList.TabIndex = 0;
+			this.grdList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdList_CellValueChanged);
+			// 
+			// colTitle
+			// 
+			this.colTitle.HeaderText = "OPTION";
+			this.colTitle.Name = "colTitle";
+			this.colTitle.ReadOnly = true;
+			this.colTitle.Width = 200;
+			// 
+			// colValue
+			// 
+			this.colValue.HeaderText = "VALUE";
+			this.colValue.Name = "colValue";
+			this.colValue.Width = 150;
+			// 
+			// colStatus
+			// 
+			this.colStatus.HeaderText = "STATUS";
+			this.colStatus.Name = "colStatus";
+			this.colStatus.ReadOnly = true;
+			this.colStatus.Width = 60;
+			// 
+			// btnRead
+			// 
+			this.btnRead.Location = new System.Drawing.Point(855, 10);
+			this.btnRead.Name = "btnRead";
+			this.btnRead.Size = new System.Drawing.Size(120, 45);
+			this.btnRead.TabIndex = 1;
+			this.btnRead.Text = "Read";
+			this.btnRead.UseVisualStyleBackColor = true;
+			this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
+			// 
+			// btnWrite
+			// 
+			this.btnWrite.Location = new System.Drawing.Point(855, 65);
+			this.btnWrite.Name = "btnWrite";
+			this.btnWrite.Size = new System.Drawing.Size(120, 45);
+			this.btnWrite.TabIndex = 2;
+			this.btnWrite.Text = "Write";
+			this.btnWrite.UseVisualStyleBackColor = true;
+			this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click);
+			// 
+			// lblState
+			// 
+			this.lblState.Location = new System.Drawing.Point(855, 120);
+			this.lblState.Name = "lblState";
+			this.lblState.Size = new System.Drawing.Size(130, 40);
+			this.lblState.ForeColor = System.Drawing.Color.Red;
+			// 
+			// frmOptionParameters
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.grdList);
+			this.Controls.Add(this.btnRead);
+			this.Controls.Add(this.btnWrite);
+			this.Controls.Add(this.lblState);
+			this.Name = "frmOptionParameters";
+			this.Size = new System.Drawing.Size(990, 560);
+			((System.ComponentModel.ISupportInitialize)(this.grdList)).EndInit();
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		private System.Windows.Forms.DataGridView grdList;
+		private System.Windows.Forms.DataGridViewTextBoxColumn colTitle;
+		private System.Windows.Forms.DataGridViewTextBoxColumn colValue;
+		private System.Windows.Forms.DataGridViewTextBoxColumn colStatus;
+		private System.Windows.Forms.Button btnRead;
+		private System.Windows.Forms.Button btnWrite;
+		private System.Windows.Forms.Label lblState;
+	}
+}
