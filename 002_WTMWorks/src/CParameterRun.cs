@@ -71,6 +71,44 @@ namespace WTM_Works
 			get { return m_curParameter != null; }
 		}
 
+		/// <summary>
+		/// For a grid whose rows carry their CStParameter in Tag, with the columns colValue and
+		/// colStatus: shows a reply to the run in the parameter's row.
+		/// </summary>
+		public static void ShowInGrid(DataGridView grid, CStParameter clParameter, bool isSuccess)
+		{
+			foreach (DataGridViewRow row in grid.Rows)
+			{
+				if (row.Tag == clParameter)
+				{
+					row.Cells["colValue"].Value = clParameter.Value;
+					row.Cells["colStatus"].Value = isSuccess ? "OK" : "Fail";
+					row.Cells["colStatus"].Style.ForeColor = isSuccess ? System.Drawing.Color.Black : System.Drawing.Color.Red;
+				}
+			}
+		}
+
+		/// <summary>
+		/// For the same grid: a value the user typed is kept and marked for Write. A value shown by
+		/// ShowInGrid equals the parameter's and marks nothing.
+		/// </summary>
+		public static void TakeFromGrid(DataGridView grid, DataGridViewCellEventArgs e)
+		{
+			if (e.RowIndex < 0 || grid.Columns[e.ColumnIndex].Name != "colValue" || grid.Rows[e.RowIndex].Tag == null)
+			{
+				return;
+			}
+
+			CStParameter clParameter = (CStParameter)grid.Rows[e.RowIndex].Tag;
+			string strValue = Convert.ToString(grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+			if (strValue != clParameter.Value)
+			{
+				clParameter.Value = strValue;
+				clParameter.flagChange = true;
+				grid.Rows[e.RowIndex].Cells["colStatus"].Value = "";
+			}
+		}
+
 		public static string LimitText(int nLimit)
 		{
 			return (nLimit == int.MinValue || nLimit == int.MaxValue) ? "" : nLimit.ToString();

@@ -12,8 +12,6 @@ namespace WTM_Works
 		#region Members.
 		MainFrame m_Main;
 		CParameterRun m_run;
-
-		private bool m_isFilling = false;
 		#endregion
 
 		#region connstructor
@@ -32,7 +30,6 @@ namespace WTM_Works
 		#region Initialize.
 		private void InitControls()
 		{
-			m_isFilling = true;
 			foreach (CStParameter clParameter in m_run.Parameters)
 			{
 				int nRow = grdList.Rows.Add(clParameter.Group, clParameter.Title, clParameter.Command, clParameter.Value, clParameter.Unit,
@@ -44,25 +41,13 @@ namespace WTM_Works
 					grdList.Rows[nRow].Cells[colValue.Index].Style.BackColor = System.Drawing.Color.LightGray;
 				}
 			}
-			m_isFilling = false;
 		}
 		#endregion
 
 		#region Private Methods.
 		private void ShowParameter(CStParameter clParameter, bool isSuccess)
 		{
-			foreach (DataGridViewRow row in grdList.Rows)
-			{
-				if (row.Tag == clParameter)
-				{
-					m_isFilling = true;
-					row.Cells[colValue.Index].Value = clParameter.Value;
-					row.Cells[colStatus.Index].Value = isSuccess ? "OK" : "Fail";
-					row.Cells[colStatus.Index].Style.ForeColor = isSuccess ? System.Drawing.Color.Black : System.Drawing.Color.Red;
-					m_isFilling = false;
-				}
-			}
-
+			CParameterRun.ShowInGrid(grdList, clParameter, isSuccess);
 			if (!m_run.IsRunning)
 			{
 				lblState.Text = "Completed";
@@ -73,15 +58,7 @@ namespace WTM_Works
 		#region Event Handlers.
 		private void grdList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
 		{
-			if (m_isFilling || e.RowIndex < 0 || e.ColumnIndex != colValue.Index)
-			{
-				return;
-			}
-
-			CStParameter clParameter = (CStParameter)grdList.Rows[e.RowIndex].Tag;
-			clParameter.Value = Convert.ToString(grdList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-			clParameter.flagChange = true;
-			grdList.Rows[e.RowIndex].Cells[colStatus.Index].Value = "";
+			CParameterRun.TakeFromGrid(grdList, e);
 		}
 
 		private void btnRead_Click(object sender, EventArgs e)
