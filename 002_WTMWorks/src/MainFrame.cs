@@ -1601,8 +1601,8 @@ namespace WTM_Works
                         pnlContents.Controls.Add(m_frmCal);
                         m_frmCal.InitFirst();
                         m_frmCal.Dock = DockStyle.Fill;
+                        m_frmCal.ActivateForm();
                     }
-                    m_frmCal.ActivateForm();
 
                     break;
                 case DF_MODE_MEASURE:

@@ -177,9 +177,6 @@ namespace WTM_Works
 			}
 			// The stored values are combo indices. An index outside the item list throws
 			// ArgumentOutOfRangeException.
-			CFileIO.GetProfileString("CAL", "CAL_DOTPOSITION", "0", ref strVal, m_iniConfig);
-			cbDotPosition.SelectedIndex = (int)Convert.ToInt16(strVal);
-
 			CFileIO.GetProfileString("CAL", "CAL_DIVISION", "1", ref strVal, m_iniConfig);
 			cbDivision.SelectedIndex = (int)Convert.ToInt16(strVal);
 
@@ -188,8 +185,11 @@ namespace WTM_Works
 
 			CFileIO.GetProfileString("CAL", "CAL_FULLWEIGHT", "1000", ref strVal, m_iniConfig);
 			// Setting txtFull.Text raises txtFull_TextChanged, which rebuilds the dot-position
-			// list and selects index 0.
+			// list and selects index 0, so the stored dot position is applied after it.
 			txtFull.Text = strVal;
+
+			CFileIO.GetProfileString("CAL", "CAL_DOTPOSITION", "0", ref strVal, m_iniConfig);
+			cbDotPosition.SelectedIndex = (int)Convert.ToInt16(strVal);
 
 			CFileIO.GetProfileString("CAL", "CAL_DUALWEIGHT", "1000", ref strVal, m_iniConfig);
 			txtDualWeight.Text = strVal;
