@@ -828,8 +828,10 @@ namespace WTM_Works
                             break;
                         case ExtIn.one:
                             this.ledInOne.Value = true;
+                            this.ledInTwo.Value = false;
                             break;
                         case ExtIn.two:
+                            this.ledInOne.Value = false;
                             this.ledInTwo.Value = true;
                             break;
                     }
