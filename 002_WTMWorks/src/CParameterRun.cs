@@ -72,10 +72,45 @@ namespace WTM_Works
 		}
 
 		/// <summary>
-		/// For a grid whose rows carry their CStParameter in Tag, with the columns colValue and
-		/// colStatus: shows a reply to the run in the parameter's row.
+		/// Wires a page's Read and Write buttons to the run; the label tells how the run goes. Rows
+		/// of the grid that carry a CStParameter in Tag show its replies and take its edits.
 		/// </summary>
-		public static void ShowInGrid(DataGridView grid, CStParameter clParameter, bool isSuccess)
+		public void Bind(Button btnRead, Button btnWrite, Label lblState, DataGridView grid)
+		{
+			grid.CellValueChanged += delegate (object sender, DataGridViewCellEventArgs e)
+			{
+				TakeFromGrid(grid, e);
+			};
+			btnRead.Click += delegate
+			{
+				if (Read())
+				{
+					lblState.Text = "Reading...";
+				}
+			};
+			btnWrite.Click += delegate
+			{
+				grid.EndEdit();
+				if (Write())
+				{
+					lblState.Text = IsRunning ? "Writing..." : "Completed";
+				}
+			};
+			ParameterUpdated += delegate (CStParameter clParameter, bool isSuccess)
+			{
+				ShowInGrid(grid, clParameter, isSuccess);
+				if (!IsRunning)
+				{
+					lblState.Text = "Completed";
+				}
+			};
+		}
+
+		/// <summary>
+		/// For a grid with the columns colValue and colStatus: shows a reply to the run in the
+		/// parameter's row.
+		/// </summary>
+		private static void ShowInGrid(DataGridView grid, CStParameter clParameter, bool isSuccess)
 		{
 			foreach (DataGridViewRow row in grid.Rows)
 			{
@@ -92,14 +127,14 @@ namespace WTM_Works
 		/// For the same grid: a value the user typed is kept and marked for Write. A value shown by
 		/// ShowInGrid equals the parameter's and marks nothing.
 		/// </summary>
-		public static void TakeFromGrid(DataGridView grid, DataGridViewCellEventArgs e)
+		private static void TakeFromGrid(DataGridView grid, DataGridViewCellEventArgs e)
 		{
-			if (e.RowIndex < 0 || grid.Columns[e.ColumnIndex].Name != "colValue" || grid.Rows[e.RowIndex].Tag == null)
+			CStParameter clParameter = e.RowIndex < 0 ? null : grid.Rows[e.RowIndex].Tag as CStParameter;
+			if (clParameter == null || grid.Columns[e.ColumnIndex].Name != "colValue")
 			{
 				return;
 			}
 
-			CStParameter clParameter = (CStParameter)grid.Rows[e.RowIndex].Tag;
 			string strValue = Convert.ToString(grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
 			if (strValue != clParameter.Value)
 			{

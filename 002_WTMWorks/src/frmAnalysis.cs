@@ -36,7 +36,7 @@ namespace WTM_Works
 				CDefine.Analysis.NAME_BPFLOWCUTFREQ, CDefine.Analysis.NAME_WINDOWSIZE };
 			m_run = new CParameterRun(pMain, "Parameters.txt");
 			m_run.Parameters.RemoveAll(p => !analysis.Contains(p.Command));
-			m_run.ParameterUpdated += ShowParameter;
+			m_run.Bind(btnRead, btnWrite, lblState, grdList);
 
 			foreach (CStParameter clParameter in m_run.Parameters)
 			{
@@ -109,15 +109,6 @@ namespace WTM_Works
 			m_acquiring = false;
 			lblCount.Text = string.Format("{0} / {1} samples", m_listSample.Count, m_sampleCount);
 		}
-
-		private void ShowParameter(CStParameter clParameter, bool isSuccess)
-		{
-			CParameterRun.ShowInGrid(grdList, clParameter, isSuccess);
-			if (!m_run.IsRunning)
-			{
-				lblState.Text = "Completed";
-			}
-		}
 		#endregion
 
 		#region Event Handlers.
@@ -155,28 +146,6 @@ namespace WTM_Works
 		private void btnStop_Click(object sender, EventArgs e)
 		{
 			StopAcquisition();
-		}
-
-		private void grdList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-		{
-			CParameterRun.TakeFromGrid(grdList, e);
-		}
-
-		private void btnRead_Click(object sender, EventArgs e)
-		{
-			if (m_run.Read())
-			{
-				lblState.Text = "Reading...";
-			}
-		}
-
-		private void btnWrite_Click(object sender, EventArgs e)
-		{
-			grdList.EndEdit();
-			if (m_run.Write())
-			{
-				lblState.Text = m_run.IsRunning ? "Writing..." : "Completed";
-			}
 		}
 		#endregion
 

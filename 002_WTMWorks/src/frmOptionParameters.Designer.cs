@@ -69,7 +69,6 @@ namespace WTM_Works
 			this.btnRead.TabIndex = 1;
 			this.btnRead.Text = "Read";
 			this.btnRead.UseVisualStyleBackColor = true;
-			this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
 			// 
 			// btnWrite
 			// 
@@ -79,7 +78,6 @@ namespace WTM_Works
 			this.btnWrite.TabIndex = 2;
 			this.btnWrite.Text = "Write";
 			this.btnWrite.UseVisualStyleBackColor = true;
-			this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click);
 			// 
 			// lblState
 			// 

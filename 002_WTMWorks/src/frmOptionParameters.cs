@@ -30,6 +30,7 @@ namespace WTM_Works
 
 			m_run = new CParameterRun(pMain, "OptionParameters.txt");
 			m_run.ParameterUpdated += ShowParameter;
+			m_run.Bind(btnRead, btnWrite, lblState, grdList);
 
 			InitControls();
 		}
@@ -62,11 +63,6 @@ namespace WTM_Works
 					m_isFilling = false;
 				}
 			}
-
-			if (!m_run.IsRunning)
-			{
-				lblState.Text = "Completed";
-			}
 		}
 		#endregion
 
@@ -94,23 +90,6 @@ namespace WTM_Works
 				}
 			}
 			grdList.Rows[e.RowIndex].Cells[colStatus.Index].Value = "";
-		}
-
-		private void btnRead_Click(object sender, EventArgs e)
-		{
-			if (m_run.Read())
-			{
-				lblState.Text = "Reading...";
-			}
-		}
-
-		private void btnWrite_Click(object sender, EventArgs e)
-		{
-			grdList.EndEdit();
-			if (m_run.Write())
-			{
-				lblState.Text = m_run.IsRunning ? "Writing..." : "Completed";
-			}
 		}
 		#endregion
 

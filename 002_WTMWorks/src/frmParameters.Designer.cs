@@ -51,7 +51,6 @@ namespace WTM_Works
 			this.grdList.RowHeadersVisible = false;
 			this.grdList.Size = new System.Drawing.Size(830, 540);
 			this.grdList.TabIndex = 0;
-			this.grdList.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdList_CellValueChanged);
 			// 
 			// colGroup
 			// 
@@ -123,7 +122,6 @@ namespace WTM_Works
 			this.btnRead.TabIndex = 1;
 			this.btnRead.Text = "Read";
 			this.btnRead.UseVisualStyleBackColor = true;
-			this.btnRead.Click += new System.EventHandler(this.btnRead_Click);
 			// 
 			// btnWrite
 			// 
@@ -133,7 +131,6 @@ namespace WTM_Works
 			this.btnWrite.TabIndex = 2;
 			this.btnWrite.Text = "Write";
 			this.btnWrite.UseVisualStyleBackColor = true;
-			this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click);
 			// 
 			// lblState
 			// 

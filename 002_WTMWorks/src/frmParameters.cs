@@ -21,7 +21,7 @@ namespace WTM_Works
 			m_Main = pMain;
 
 			m_run = new CParameterRun(pMain, "Parameters.txt");
-			m_run.ParameterUpdated += ShowParameter;
+			m_run.Bind(btnRead, btnWrite, lblState, grdList);
 
 			InitControls();
 		}
@@ -40,45 +40,6 @@ namespace WTM_Works
 					grdList.Rows[nRow].Cells[colValue.Index].ReadOnly = true;
 					grdList.Rows[nRow].Cells[colValue.Index].Style.BackColor = System.Drawing.Color.LightGray;
 				}
-			}
-		}
-		#endregion
-
-		#region Private Methods.
-		private void ShowParameter(CStParameter clParameter, bool isSuccess)
-		{
-			CParameterRun.ShowInGrid(grdList, clParameter, isSuccess);
-			if (!m_run.IsRunning)
-			{
-				lblState.Text = "Completed";
-			}
-		}
-		#endregion
-
-		#region Event Handlers.
-		private void grdList_CellValueChanged(object sender, DataGridViewCellEventArgs e)
-		{
-			CParameterRun.TakeFromGrid(grdList, e);
-		}
-
-		private void btnRead_Click(object sender, EventArgs e)
-		{
-			foreach (DataGridViewRow row in grdList.Rows)
-			{
-				row.Cells[colStatus.Index].Value = "";
-			}
-			if (m_run.Read())
-			{
-				lblState.Text = "Reading...";
-			}
-		}
-
-		private void btnWrite_Click(object sender, EventArgs e)
-		{
-			grdList.EndEdit();
-			if (m_run.Write())
-			{
-				lblState.Text = m_run.IsRunning ? "Writing..." : "Completed";
 			}
 		}
 		#endregion
