@@ -36,7 +36,6 @@ namespace WTMWorks.Tests
                 App.Click(app.Page, "btnStart");
                 Assert.True(App.Pump(() => list.Items.Cast<ListViewItem>().Last().SubItems[2].Text == "12500"));
 
-                Control page = app.Page;
                 app.Menu(MainFrame.DF_MODE_COMMUNICATION);
                 nCount = list.Items.Count;
                 App.Pump(() => false, 600);
@@ -90,7 +89,7 @@ namespace WTMWorks.Tests
 
                 Assert.Contains("Please, Insert a range from 1 to 5", app.Messages);
                 Assert.False(app.Main.m_blDataProcessing);
-                Assert.Equal(0, App.Find<ListView>(app.Page, "lvRecords").Items.Count);
+                Assert.Empty(App.Find<ListView>(app.Page, "lvRecords").Items);
             }
         }
     }
