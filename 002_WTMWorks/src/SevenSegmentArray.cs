@@ -20,6 +20,10 @@ namespace WTM_Works
 			{'5', 0x6D}, {'6', 0x7D}, {'7', 0x07}, {'8', 0x7F}, {'9', 0x6F}, {'-', 0x40}
 		};
 
+		// Design size of a digit in pixels, whose segments are ElementWidth thick, before it is scaled to its place.
+		private const float DigitWidth = 50;
+		private const float DigitHeight = 90;
+
 		private int m_arrayCount = 1;
 		private string m_value;
 		private Color m_colorBackground = Color.Black;
@@ -71,18 +75,22 @@ namespace WTM_Works
 				pendingPoint = false;
 			}
 
+			// A digit of the design size, with ElementWidth beside it for its decimal point, is scaled
+			// to fit inside the padding of its place and centred there.
 			float cellWidth = (float)Width / m_arrayCount;
+			float innerWidth = cellWidth - m_elementPadding.Horizontal;
+			float innerHeight = Height - m_elementPadding.Vertical;
+			float scale = Math.Min(innerWidth / (DigitWidth + m_elementWidth), innerHeight / DigitHeight);
 			for (int i = 0; i < m_arrayCount; i++)
 			{
-				RectangleF cell = new RectangleF(i * cellWidth + m_elementPadding.Left, m_elementPadding.Top,
-					cellWidth - m_elementPadding.Horizontal - m_elementWidth, Height - m_elementPadding.Vertical);
-				DrawDigit(e.Graphics, cell, segments[i], points[i]);
+				RectangleF cell = new RectangleF(i * cellWidth + m_elementPadding.Left + (innerWidth - (DigitWidth + m_elementWidth) * scale) / 2,
+					m_elementPadding.Top + (innerHeight - DigitHeight * scale) / 2, DigitWidth * scale, DigitHeight * scale);
+				DrawDigit(e.Graphics, cell, m_elementWidth * scale, segments[i], points[i]);
 			}
 		}
 
-		private void DrawDigit(Graphics g, RectangleF cell, int bits, bool point)
+		private void DrawDigit(Graphics g, RectangleF cell, float w, int bits, bool point)
 		{
-			float w = m_elementWidth;
 			float half = cell.Height / 2;
 			RectangleF[] rects =
 			{
