@@ -60,9 +60,7 @@ namespace CLDefine
             int nResult = 0;
             if (string.IsNullOrEmpty(strName)) return nResult;
 
-            // Trim returns a new string and its result is discarded here, so the name is stored
-            // untrimmed.
-            strName.Trim();
+            strName = strName.Trim();
 
             if (nCode > 10000)
             {
@@ -82,7 +80,7 @@ namespace CLDefine
             int nResult = 0;
             
             if (string.IsNullOrEmpty(strName)) return nResult;
-            strName.Trim();
+            strName = strName.Trim();
 
             m_mapData.Add(strName, nValue.ToString());
 
@@ -98,7 +96,7 @@ namespace CLDefine
             if (string.IsNullOrEmpty(strName)) return nResult;
             
             
-            strName.Trim();
+            strName = strName.Trim();
 
             m_mapData.Add(strName, strValue);
 
@@ -160,7 +158,7 @@ namespace CLDefine
 
             if (string.IsNullOrEmpty(strName)) return nResult;
 
-            strName.Trim();
+            strName = strName.Trim();
 
             strValue = m_mapData[strName];
 
@@ -175,7 +173,7 @@ namespace CLDefine
 
             if (string.IsNullOrEmpty(strName)) return strResult;
 
-            strName.Trim();
+            strName = strName.Trim();
 
             strResult = m_mapData[strName];
 

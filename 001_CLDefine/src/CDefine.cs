@@ -883,10 +883,9 @@ namespace CLDefine
                         Item.isDouble = true;
                         break;
                     // "NTL" is the one low-word mnemonic that has its own name, so it gets its own
-                    // case. It is flagged as double like its high word.
+                    // case. It is read as one register: the register above it is the peak's.
                     case ModBus.NAME_NETL:
                         Item.Code = CODE_NETL;
-                        Item.isDouble = true;
                         break;
                     case ModBus.NAME_PEAKH:
                         Item.Code = CODE_PEAKH;
@@ -1299,10 +1298,10 @@ namespace CLDefine
 
             public class CColChangedProperty
             {
-                public const int CODE_CODE = 90040001;
-                public const int CODE_CATEGORY = 90040002;
-                public const int CODE_NAME = 90040003;
-                public const int CODE_VALUE = 90040004;
+                public const int CODE_CODE = 90050001;
+                public const int CODE_CATEGORY = 90050002;
+                public const int CODE_NAME = 90050003;
+                public const int CODE_VALUE = 90050004;
 
                 public const string NAME_CODE = "Code";
                 public const string NAME_CATEGORY = "Category";
@@ -1998,7 +1997,7 @@ namespace CLDefine
             public const int CODE_SET_DATA = 13030017;
             public const int CODE_SET_PROPERTY = 13030018;
             public const int CODE_SET_RECORD = 13030019;
-            public const int CODE_SET_CONFIG = 13030010;
+            public const int CODE_SET_CONFIG = 13030020;
 
             public const int CODE_SEND_DATA = 13030021;
             public const int CODE_RECV_EVENT = 13030022;
@@ -2095,7 +2094,7 @@ namespace CLDefine
             public const int COMM_SYNC = 13040006;              
             public const int COMM_NOTIFY = 13040007;            
             public const int COMM_SENDDATA = 13040008;          
-            public const int COMM_DISCONNECT_ALL = 13040005;    
+            public const int COMM_DISCONNECT_ALL = 13040009;    
 
 
         }
@@ -2517,12 +2516,13 @@ namespace CLDefine
             public const short ZIMBABWE = 238;
 
             /// <summary>
-            /// Subtracts 971 from the full code that GetCode returns. An empty or unknown name
-            /// makes GetCode return 0, so the result is then -971.
+            /// Subtracts the group prefix 9710000 from the full code that GetCode returns, e.g. 840
+            /// for "USA". An empty or unknown name makes GetCode return 0, so the result is then
+            /// -9710000.
             /// </summary>
             public static int GetISOCode(string strName)
             {
-                int nCode = GetCode(strName) - 971;
+                int nCode = GetCode(strName) - CDefine.GRP_COUNTRY * CDefine.OFFSET_GROUP;
                 return nCode;
             }
 
@@ -2696,11 +2696,11 @@ namespace CLDefine
                     nCount++;
                 }
 
-                // A country part above 10000 is taken to be a full group-prefixed code and has 971
-                // subtracted from it. Parts of 10000 or less are kept as they are.
+                // A country part above 10000 is taken to be a full group-prefixed code and has the
+                // group prefix 9710000 subtracted from it. Parts of 10000 or less are kept as they are.
                 if (VerCountry > 10000)
                 {
-                    VerCountry = VerCountry - 971;
+                    VerCountry = VerCountry - CDefine.GRP_COUNTRY * CDefine.OFFSET_GROUP;
                 }
             }
         }

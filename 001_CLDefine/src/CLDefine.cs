@@ -156,9 +156,12 @@ namespace CLDefine
             {
                 clFileStream = new System.IO.FileStream(strFileName, FileMode.Open, FileAccess.Read, FileShare.Read);
 
-                // An empty file returns code 0 and an empty string, not the default, unlike the
-                // missing-file case above.
-                if (clFileStream.Length < 1) return nRet;
+                // An empty file returns code 0 and the default, like the missing-file case above.
+                if (clFileStream.Length < 1)
+                {
+                    refReturnedString = strDefault;
+                    return nRet;
+                }
 
 
                 // Passing true lets a byte order mark override the ANSI default encoding.
@@ -415,10 +418,9 @@ namespace CLDefine
 
                 try
                 {
-                    // Create truncates the file, so a failure partway through the write can leave
-                    // it short. The empty catch hides that failure, and the method still returns
-                    // 0.
-                    clFileStream = new FileStream(strFileName, FileMode.Create, FileAccess.Write, FileShare.Read);
+                    // The new contents go to a temporary file that then replaces the old one, so a
+                    // failed write leaves the file as it was and returns ERR_FAIL.
+                    clFileStream = new FileStream(strFileName + ".tmp", FileMode.Create, FileAccess.Write, FileShare.Read);
 
                     StreamWriter swModify = new StreamWriter(clFileStream, System.Text.Encoding.Default);
                     foreach (string strSaveData in arrString)
@@ -427,9 +429,11 @@ namespace CLDefine
                     }
                     arrString.Clear();
                     swModify.Close();
+                    File.Replace(strFileName + ".tmp", strFileName, null);
                 }
                 catch
                 {
+                    nRet = CDefine.CReturn.ERR_FAIL;
                 }
                 finally
                 {

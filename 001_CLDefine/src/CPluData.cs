@@ -143,6 +143,10 @@ namespace CLDefine
             nBarcodeID1 = 0;
             nBarcodeID2 = 0;
             strExBarcode = "";
+            dtProdueceDate = new DateTime();
+            dtPackDateTime = new DateTime();
+            dtSellByDateTime = new DateTime();
+            dtCookByDate = new DateTime();
             nIngredientNo = 0;
             strIngredient = "";
             nTraceabilityNo = 0;

@@ -84,8 +84,7 @@ namespace CLDefine
             strImportVendor = "";
             strImportSellByDate = "";
             strImportDate = "";
-            // strImportPartCode is not reset here, so a reused object keeps its previous part
-            // code.
+            strImportPartCode = "";
             strReturnCode = "";
             strReturnMsg = "";
         }
