@@ -824,10 +824,6 @@ namespace WTM_Works
                         buffer[i++] = 0;
                         buffer[i++] = 2; //2WORD
                     }
-
-                    tCrc = CheckSumCRCByte(buffer, 6);
-                    buffer[i++] = tCrc[0];
-                    buffer[i++] = tCrc[1];
                 }
 
                 WriteData(buffer, 0, i);

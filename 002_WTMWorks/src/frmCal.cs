@@ -495,7 +495,7 @@ namespace WTM_Works
 				writer.WriteLine("DATE,FULL_WEIGHT,STEP");
 			}
 
-			String logLine = string.Format("{0},{1},{2}", DateTime.Now.ToString("yy/MM/dd HH:mm:ss"), txtFull.Text, cbUseDual.Text);
+			String logLine = string.Format("{0},{1},{2}", DateTime.Now.ToString("yy/MM/dd HH:mm:ss"), txtFull.Text, cbLoadStep.Text);
 			writer.WriteLine(logLine);
 			writer.Close();
 		}
@@ -812,12 +812,12 @@ namespace WTM_Works
 							break;
 						case CalibrationNormalStep.InputWeight:
 							// Enter on an empty weight cell opens it for editing instead of moving
-							// on.
+							// on, and so does any other empty weight row.
 							if (grdList.CurrentCell.Value == null)
 							{
 								grdList.BeginEdit(true);
 							}
-							else
+							else if (CheckCurrentStep())
 							{
 								NextStep();
 							}
@@ -871,7 +871,10 @@ namespace WTM_Works
 							SetData("CS", iValue);
 							break;
 						case CalibrationHopperStep.InputWeight:
-							NextStep();
+							if (CheckCurrentStep())
+							{
+								NextStep();
+							}
 							break;
 						case CalibrationHopperStep.Span1:
 						case CalibrationHopperStep.Span2:
@@ -968,6 +971,22 @@ namespace WTM_Works
 								}
 							}
 							break;
+					}
+					break;
+				case CalibrationMode.Hopper:
+					if (m_curHopperStep == CalibrationHopperStep.InputWeight)
+					{
+						for (int i = 0; i < m_cntPoints; i++)
+						{
+							if (grdList.Rows[i].Cells[0].Value == null)
+							{
+								grdList.Rows[i].Cells[0].Selected = true;
+
+								result = false;
+
+								break;
+							}
+						}
 					}
 					break;
 			}
@@ -1371,6 +1390,10 @@ namespace WTM_Works
 				{
 					strCommand = "H3";
 				}
+				else
+				{
+					return;
+				}
 
 				int val = Convert.ToInt32(grdList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
 				SetData(strCommand, val);
@@ -1531,7 +1554,8 @@ namespace WTM_Works
 		}
 		private void txtFull_TextChanged(object sender, EventArgs e)
 		{
-			if (txtFull.Text == string.Empty)
+			int nFull;
+			if (!int.TryParse(txtFull.Text, out nFull))
 			{
 				string strTemp = string.Empty;
 				CLDefine.CFileIO.GetProfileString("CAL", "CAL_FULLWEIGHT", "1000", ref strTemp, m_iniConfig);

@@ -803,7 +803,7 @@ namespace WTM_Works
 
         private void UpdateParaList(string strCommand, string strValue)
         {
-            int tmp = Convert.ToInt32(strValue);
+            int tmp = 0;
 
             switch (m_curModeType)
             {
@@ -819,6 +819,7 @@ namespace WTM_Works
                     this.segSignal.Value = strValue;
                     break;
                 case DF_TEST_MODE_IN:      
+                    tmp = Convert.ToInt32(strValue);
                     m_curExtIn = (ExtIn)tmp;
                     switch (m_curExtIn)
                     {
@@ -838,6 +839,7 @@ namespace WTM_Works
                     break;
 
                 case DF_TEST_MODE_OUT:
+                    tmp = Convert.ToInt32(strValue);
                     if (tmp == 0)
                     {
                         this.ledOutOne.Value = false;

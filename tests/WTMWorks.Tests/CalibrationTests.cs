@@ -66,9 +66,13 @@ namespace WTMWorks.Tests
                 DataGridView grid = App.Find<DataGridView>(app.Page, "grdList");
                 Assert.True(App.Pump(() => grid.Rows.Count == 3));
 
-                grid.Rows[1].Cells[0].Value = "500";
                 grid.Rows[2].Cells[0].Value = "1000";
                 grid.CurrentCell = grid.Rows[2].Cells[0];
+                App.Click(app.Page, "btnNext");
+                Assert.True(grid.Rows[1].Cells[0].Selected);
+                Assert.False(grid.Rows[0].Cells[1].Selected);
+
+                grid.Rows[1].Cells[0].Value = "500";
                 App.Click(app.Page, "btnNext");
 
                 Capture(app, grid, 0, 0);
@@ -95,8 +99,11 @@ namespace WTMWorks.Tests
                 DataGridView grid = App.Find<DataGridView>(app.Page, "grdList");
                 Assert.True(App.Pump(() => grid.Rows.Count == 2));
 
-                grid.Rows[0].Cells[0].Value = "500";
                 grid.Rows[1].Cells[0].Value = "1000";
+                App.Click(app.Page, "btnNext");
+                Assert.False(grid.Rows[0].Cells[1].Selected);
+
+                grid.Rows[0].Cells[0].Value = "500";
                 App.Click(app.Page, "btnNext");
 
                 Capture(app, grid, 0, 500);
@@ -155,7 +162,8 @@ namespace WTMWorks.Tests
                 Next(app, "pnlUnit");
                 Next(app, "pnlFullWeight");
                 App.SetText(app.Page, "txtFull", "");
-                Assert.Contains("Please, Insert a Full Weight", app.Messages);
+                App.SetText(app.Page, "txtFull", "-");
+                Assert.Equal(2, app.Messages.Count(m => m == "Please, Insert a Full Weight"));
                 Assert.Equal("1000", App.Text(app.Page, "txtFull"));
                 App.Click(app.Page, "btnNext");
                 Assert.True(App.Pump(() => app.Messages.Contains("Calibration data fail!")));
