@@ -97,9 +97,7 @@ namespace CLDefine
 
             switch (clCmd.DataType)
             {
-                // This literal code selects the init-library slot; keep it equal to whatever value
-                // callers send for init.
-                case 16010003: AppInitLibrary = delegateData.Invoke; break;
+                case CDefine.CInterface.INITLIBRARY: AppInitLibrary = delegateData.Invoke; break;
                 case CDefine.CInterface.DESTROYLIBRARY: AppDestroyLibrary = delegateData.Invoke; break;
                 case CDefine.CInterface.RELOADLIBRARY: AppReloadLibrary = delegateData.Invoke; break;
                 case CDefine.CInterface.SENDDATA: AppSendData = delegateData.Invoke; break;

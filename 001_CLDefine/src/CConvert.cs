@@ -101,8 +101,7 @@ namespace CLDefine
             {
                 case CDefine.CData.CLASS_I16:
                 case CDefine.CData.CLASS_I32:
-                // This literal type code is also parsed as an int, alongside short and int.
-                case 12010004:
+                case CDefine.CData.CLASS_I08:
                     // A numeric-typed attribute with an empty or non-numeric value throws
                     // FormatException, and a value outside the int range throws OverflowException.
                     clAttribute.IntValue = Convert.ToInt32(strValue);

@@ -72,8 +72,6 @@ namespace CLDefine
         {
             if (string.IsNullOrEmpty(strType)) return;
             
-            DataColumn colData = new DataColumn();
-            
             int nCode = CDefine.CData.GetCode(strType);
             
             AddColumn(strName, nCode);

@@ -241,10 +241,10 @@ namespace CLDefine
                 }
 
                 // refReturnedString is never null at this point, so every read that gets this far
-                // returns 9810001, whether or not the key was found.
+                // returns SUCCESS, whether or not the key was found.
                 if (refReturnedString != null)
                 {
-                    nRet = 9810001;
+                    nRet = CDefine.CReturn.SUCCESS;
                 }
 
                 sr.Close();
@@ -460,8 +460,8 @@ namespace CLDefine
             int nRet = 0;         // 함수 리턴값
             if (System.IO.File.Exists(strFileName) == false)
             {
-                // A missing file returns a negative code and clDataBlock is left untouched.
-                return -9809998;
+                // A missing file returns ERR_NOT_EXIST and clDataBlock is left untouched.
+                return CDefine.CReturn.ERR_NOT_EXIST;
             }
 
             StreamReader sr = System.IO.File.OpenText(strFileName);
@@ -654,9 +654,9 @@ namespace CLDefine
 
 
             sr.Close();
-            // Every parse that reaches the end returns 9810001, whatever OpenBlock or CloseBlock
+            // Every parse that reaches the end returns SUCCESS, whatever OpenBlock or CloseBlock
             // returned.
-            nRet = 9810001;
+            nRet = CDefine.CReturn.SUCCESS;
             return nRet;
         } //LoadMetaDataFile
 
