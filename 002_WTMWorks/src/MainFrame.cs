@@ -133,7 +133,7 @@ namespace WTM_Works
 
             InitializeMenu();
 
-            SelectChangeMenu(0);
+            SelectChangeMenu(DF_MODE_COMMUNICATION);
 
             this.Text = string.Format("{0} - {1}", this.Text, m_Menu_Caption[m_curMenuType]);
             this.lblVer.Text = string.Format("V{0}", Application.ProductVersion.Substring(0, Application.ProductVersion.Length - 2));
@@ -218,7 +218,7 @@ namespace WTM_Works
                 clCmd.TargetNetworkId = 0;
                 clCmd.TargetDeviceType = (int)CECommType.TYPE_DEVICE_DLC_COM;
 
-                clrData.PortNo = (Int16)PortNo;
+                clrData.PortNo = PortNo;
                 clrData.BaudRate = BaudRate;
                 clrData.DataBit = (byte)CELineData.DATA_BIT_8;
                 clrData.ParityBit = (byte)CELineData.PARITY_NONE;
@@ -299,7 +299,7 @@ namespace WTM_Works
                 clCmd.CommType = (int)CECommType.TYPE_COMM_SERIAL;
             }
 
-            clrData.PortNo = (Int16)m_curPortNo;
+            clrData.PortNo = m_curPortNo;
             clrData.BaudRate = m_curBaudrate;
             clrData.DataBit = (byte)CELineData.DATA_BIT_8;
             clrData.ParityBit = (byte)CELineData.PARITY_NONE;
@@ -412,7 +412,7 @@ namespace WTM_Works
 
                 if (result == DialogResult.OK)
                 {
-                    SelectChangeMenu(0);
+                    SelectChangeMenu(DF_MODE_COMMUNICATION);
                 }
             }
             return bResult;
@@ -519,7 +519,7 @@ namespace WTM_Works
             // Protocol 0 is the ASCII frame: STX, 0x52 ('R'), the command characters, the ID from
             // ConvertID, '0', the checksum and ETX. That makes 8 bytes for a two-character
             // command. Protocol 1 is Modbus function 3, read holding registers.
-            if (m_curProtocol == 0)
+            if (m_curProtocol == CDefine.ModBus.DF_PROTOCOL_DEFAULT)
             {
                 //0x02, 0x52, 0x54
                 buffer[i++] = 0x02;
@@ -544,7 +544,7 @@ namespace WTM_Works
 
                 WriteData(buffer, 0, i);
             }
-            else if (m_curProtocol == 1)
+            else if (m_curProtocol == CDefine.ModBus.DF_PROTOCOL_MODBUS)
             {
                 if (m_CommType == CDefine.WTMCommType.Serial)
                 {
@@ -590,7 +590,7 @@ namespace WTM_Works
                     buffer[i++] = 0;
 
                     buffer[i++] = 0;
-                    buffer[i++] = (byte)6; //length 6
+                    buffer[i++] = 6; //length 6
 
                     buffer[i++] = (byte)m_curID; //ID 1B	
                     buffer[i++] = 3; //3
@@ -630,7 +630,7 @@ namespace WTM_Works
 
             m_curRequest = DF_MODE_READ;
 
-            if (m_curProtocol == 0)
+            if (m_curProtocol == CDefine.ModBus.DF_PROTOCOL_DEFAULT)
             {
                 //0x02, 0x52, 0x54
                 buffer[i++] = 0x02;
@@ -652,7 +652,7 @@ namespace WTM_Works
 
                 WriteData(buffer, 0, i);
             }
-            else if (m_curProtocol == 1)
+            else if (m_curProtocol == CDefine.ModBus.DF_PROTOCOL_MODBUS)
             {
                 if (m_CommType == CDefine.WTMCommType.Serial)
                 {
@@ -691,7 +691,7 @@ namespace WTM_Works
                     buffer[i++] = 0;
 
                     buffer[i++] = 0;
-                    buffer[i++] = (byte)6; //length 6
+                    buffer[i++] = 6; //length 6
 
                     buffer[i++] = (byte)nID; //ID 1B	
                     buffer[i++] = 3; //3
@@ -729,7 +729,7 @@ namespace WTM_Works
 
             m_curRequest = DF_MODE_READ;
 
-            if (m_curProtocol == 0)
+            if (m_curProtocol == CDefine.ModBus.DF_PROTOCOL_DEFAULT)
             {
                 //0x02, 0x52, 0x54
                 buffer[i++] = 0x02;
@@ -748,10 +748,10 @@ namespace WTM_Works
 
                 buffer[i++] = (byte)'0';
                 buffer[i++] = (byte)'0';
-                buffer[i++] = (byte)('0' + (byte)val[3]);
-                buffer[i++] = (byte)('0' + (byte)val[2]);
-                buffer[i++] = (byte)('0' + (byte)val[1]);
-                buffer[i++] = (byte)('0' + (byte)val[0]);
+                buffer[i++] = (byte)('0' + val[3]);
+                buffer[i++] = (byte)('0' + val[2]);
+                buffer[i++] = (byte)('0' + val[1]);
+                buffer[i++] = (byte)('0' + val[0]);
                 buffer[i++] = (byte)'0';
 
                 for (int j = 1; j < i; j++)
@@ -764,7 +764,7 @@ namespace WTM_Works
 
                 WriteData(buffer, 0, i);
             }
-            else if (m_curProtocol == 1)
+            else if (m_curProtocol == CDefine.ModBus.DF_PROTOCOL_MODBUS)
             {
                 if (m_CommType == CDefine.WTMCommType.Serial)
                 {
@@ -803,7 +803,7 @@ namespace WTM_Works
                     buffer[i++] = 0;
 
                     buffer[i++] = 0;
-                    buffer[i++] = (byte)6; //length 6
+                    buffer[i++] = 6; //length 6
 
                     buffer[i++] = (byte)m_curID; //ID 1B	
                     buffer[i++] = 3; //3
@@ -940,7 +940,7 @@ namespace WTM_Works
 
             int i = 0;
 
-            if (m_curProtocol == 0)
+            if (m_curProtocol == CDefine.ModBus.DF_PROTOCOL_DEFAULT)
             {
                 buffer[i++] = 0x02;
                 buffer[i++] = 0x53;
@@ -950,8 +950,8 @@ namespace WTM_Works
                 }
                 buffer[i++] = (byte)ConvertID(m_curID);
 
-                buffer[i++] = (byte)0x80;
-                buffer[i++] = (byte)0x80;
+                buffer[i++] = 0x80;
+                buffer[i++] = 0x80;
                 if (nValue >= 0)
                 {
                     buffer[i++] = (byte)'+';
@@ -989,7 +989,7 @@ namespace WTM_Works
                     WriteData(buffer, 0, i);
                 }
             }
-            else if (m_curProtocol == 1)
+            else if (m_curProtocol == CDefine.ModBus.DF_PROTOCOL_MODBUS)
             {
                 if (m_CommType == CDefine.WTMCommType.Serial)
                 {
@@ -1138,8 +1138,8 @@ namespace WTM_Works
             }
             buffer[i++] = (byte)ConvertID(nId);
 
-            buffer[i++] = (byte)0x80;
-            buffer[i++] = (byte)0x80;
+            buffer[i++] = 0x80;
+            buffer[i++] = 0x80;
             if (nValue >= 0)
             {
                 buffer[i++] = (byte)'+';
@@ -1187,8 +1187,8 @@ namespace WTM_Works
             }
             buffer[i++] = (byte)ConvertID(m_curID);
 
-            buffer[i++] = (byte)0x80;
-            buffer[i++] = (byte)0x80;
+            buffer[i++] = 0x80;
+            buffer[i++] = 0x80;
             buffer[i++] = (byte)'+';
 
             if (strValue.Length > 7)
@@ -1244,8 +1244,8 @@ namespace WTM_Works
 
             if (strCommand.Substring(0, 1) != "E")
             {
-                buffer[i++] = (byte)0x80;
-                buffer[i++] = (byte)0x80;
+                buffer[i++] = 0x80;
+                buffer[i++] = 0x80;
             }
 
             if (nValue >= 0)
@@ -1408,13 +1408,13 @@ namespace WTM_Works
             // 8 is the detect page.
             switch (m_curMode)
             {
-                case 0:
+                case DF_MODE_COMMUNICATION:
                     m_frmCommunication.OnRecv(clSendInfo);
                     break;
                 case DF_MODE_COMMDETECT:
                     m_frmCommDetect.OnRecv(clSendInfo);
                     break;
-                case 1:
+                case DF_MODE_PARAMETERS:
                     m_frmParameters.OnRecv(clSendInfo);
                     break;
                 case DF_MODE_OPTIONPARAMETERS:
@@ -1423,16 +1423,16 @@ namespace WTM_Works
                 case DF_MODE_ANALYSIS:
                     m_frmAnalysis.OnRecv(clSendInfo);
                     break;
-                case 3:
+                case DF_MODE_CAL:
                     m_frmCal.OnRecv(clSendInfo);
                     break;
-                case 4:
+                case DF_MODE_MEASURE:
                     m_frmMeasure.OnRecv(clSendInfo);
                     break;
-                case 5:
+                case DF_MODE_ALIBI:
                     m_frmAlibiMemory.OnRecv(clSendInfo);
                     break;
-                case 6:
+                case DF_MODE_TESTMODE:
                     m_frmTestMode.OnRecv(clSendInfo);
                     break;
             }
@@ -1552,7 +1552,7 @@ namespace WTM_Works
             // visits unless a disconnect rebuilds it.
             switch (m_curMode)
             {
-                case 0:
+                case DF_MODE_COMMUNICATION:
                     if (m_frmCommunication == null)
                     {
                         m_frmCommunication = new frmCommunication(this);
@@ -1561,7 +1561,7 @@ namespace WTM_Works
                     m_frmCommunication.Dock = DockStyle.Fill;
                     m_frmCommunication.ActivateForm();
                     break;
-                case 1:
+                case DF_MODE_PARAMETERS:
                     if (m_frmParameters == null)
                     {
                         m_frmParameters = new frmParameters(this);
@@ -1570,7 +1570,7 @@ namespace WTM_Works
                     m_frmParameters.Dock = DockStyle.Fill;
                     m_frmParameters.ActivateForm();
                     break;
-                case 2:
+                case DF_MODE_OPTIONPARAMETERS:
                     if (m_frmOptionParameters == null)
                     {
                         m_frmOptionParameters = new frmOptionParameters(this);
@@ -1587,10 +1587,10 @@ namespace WTM_Works
 
                     // Calibration is offered only for protocol 0. With Modbus the call falls back
                     // to the Communication page.
-                    if (m_curProtocol == 1)
+                    if (m_curProtocol == CDefine.ModBus.DF_PROTOCOL_MODBUS)
                     {
                         MessageBox.Show("Calibration Mode can be access in Contoso Protocol Type ", "WTM-Works", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        SelectChangeMenu(0);
+                        SelectChangeMenu(DF_MODE_COMMUNICATION);
                     }
                     else
                     {
@@ -1665,7 +1665,7 @@ namespace WTM_Works
             {
                 m_frmCommDetect = new frmCommDetect(this);
             }
-            m_curMode = 0;
+            m_curMode = DF_MODE_COMMUNICATION;
         }
 
         //왼쪽 메뉴 버튼이 떴을 때 쓰이는 델리게이트 함수
@@ -1691,7 +1691,7 @@ namespace WTM_Works
             // The Communication, Alibi Memory and detect pages are not closed here.
             switch (m_curMode)
             {
-                case 1:
+                case DF_MODE_PARAMETERS:
                     m_frmParameters.Close();
                     break;
                 case DF_MODE_OPTIONPARAMETERS:
@@ -1700,13 +1700,13 @@ namespace WTM_Works
                 case DF_MODE_ANALYSIS:
                     m_frmAnalysis.Close();
                     break;
-                case 3:
+                case DF_MODE_CAL:
                     m_frmCal.Close();
                     break;
-                case 4:
+                case DF_MODE_MEASURE:
                     m_frmMeasure.Close();
                     break;
-                case 6:
+                case DF_MODE_TESTMODE:
                     m_frmTestMode.Close();
                     break;
             }
@@ -1950,7 +1950,7 @@ namespace WTM_Works
 
                 // The parser is picked by m_curProtocol when data arrives, not when the request
                 // was sent.
-                if (m_Main.m_curProtocol == 0)
+                if (m_Main.m_curProtocol == CDefine.ModBus.DF_PROTOCOL_DEFAULT)
                 {
                     nRet = RecvDataCas(clCmd, clData);
                 }

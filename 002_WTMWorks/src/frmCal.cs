@@ -172,16 +172,16 @@ namespace WTM_Works
 					cbUnit.SelectedIndex = 2;
 					break;
 				default:
-					cbUnit.SelectedIndex = (int)Convert.ToInt16(strVal);
+					cbUnit.SelectedIndex = Convert.ToInt16(strVal);
 					break;
 			}
 			// The stored values are combo indices. An index outside the item list throws
 			// ArgumentOutOfRangeException.
 			CFileIO.GetProfileString("CAL", "CAL_DIVISION", "1", ref strVal, m_iniConfig);
-			cbDivision.SelectedIndex = (int)Convert.ToInt16(strVal);
+			cbDivision.SelectedIndex = Convert.ToInt16(strVal);
 
 			CFileIO.GetProfileString("CAL", "CAL_USEDUAL", "0", ref strVal, m_iniConfig);
-			cbUseDual.SelectedIndex = (int)Convert.ToInt16(strVal);
+			cbUseDual.SelectedIndex = Convert.ToInt16(strVal);
 
 			CFileIO.GetProfileString("CAL", "CAL_FULLWEIGHT", "1000", ref strVal, m_iniConfig);
 			// Setting txtFull.Text raises txtFull_TextChanged, which rebuilds the dot-position
@@ -189,7 +189,7 @@ namespace WTM_Works
 			txtFull.Text = strVal;
 
 			CFileIO.GetProfileString("CAL", "CAL_DOTPOSITION", "0", ref strVal, m_iniConfig);
-			cbDotPosition.SelectedIndex = (int)Convert.ToInt16(strVal);
+			cbDotPosition.SelectedIndex = Convert.ToInt16(strVal);
 
 			CFileIO.GetProfileString("CAL", "CAL_DUALWEIGHT", "1000", ref strVal, m_iniConfig);
 			txtDualWeight.Text = strVal;
@@ -1572,7 +1572,7 @@ namespace WTM_Works
 			{
 				string strTemp = string.Empty;
 				CLDefine.CFileIO.GetProfileString("CAL", "CAL_UNIT", "0", ref strTemp, m_iniConfig);
-				cbUnit.SelectedIndex = (int)Convert.ToInt16(strTemp);
+				cbUnit.SelectedIndex = Convert.ToInt16(strTemp);
 				MessageBox.Show("Please, Select a Unit", "WTM-Works", MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
@@ -1585,7 +1585,7 @@ namespace WTM_Works
 			{
 				string strTemp = string.Empty;
 				CLDefine.CFileIO.GetProfileString("CAL", "CAL_DIVISION", "0", ref strTemp, m_iniConfig);
-				cbDivision.SelectedIndex = (int)Convert.ToInt16(strTemp);
+				cbDivision.SelectedIndex = Convert.ToInt16(strTemp);
 				MessageBox.Show("Please, Select a Division", "WTM-Works", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
@@ -1596,7 +1596,7 @@ namespace WTM_Works
 			{
 				string strTemp = string.Empty;
 				CLDefine.CFileIO.GetProfileString("CAL", "CAL_DOTPOSITION", "0", ref strTemp, m_iniConfig);
-				cbDotPosition.SelectedIndex = (int)Convert.ToInt16(strTemp);
+				cbDotPosition.SelectedIndex = Convert.ToInt16(strTemp);
 				MessageBox.Show("Please, Select a Dot Position", "WTM-Works", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
@@ -1606,7 +1606,7 @@ namespace WTM_Works
 			{
 				string strTemp = string.Empty;
 				CLDefine.CFileIO.GetProfileString("CAL", "CAL_USEDUAL", "0", ref strTemp, m_iniConfig);
-				cbUseDual.SelectedIndex = (int)Convert.ToInt16(strTemp);
+				cbUseDual.SelectedIndex = Convert.ToInt16(strTemp);
 				MessageBox.Show("Please, Select a Use Dual", "WTM-Works", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
