@@ -1455,11 +1455,9 @@ namespace WTM_Works
         //버튼 생성
         private void InitializeMenu()
         {
-            string[] str = null;
+            string[] strCaptions = new string[] { "Communication", "WTM Parameters", "Option Parameters", "Calibration", "Measure", "Alibi Memory", "Test Mode", "Analysis" };
 
-            str = new string[] { "Communication", "WTM Parameters", "Option Parameters", "Calibration", "Measure", "Alibi Memory", "Test Mode", "Analysis" };
-
-            int nButtonCount = str.Length;
+            int nButtonCount = strCaptions.Length;
             m_menuButton = new MenuButton[nButtonCount];
 
             int x = 8;
@@ -1467,7 +1465,7 @@ namespace WTM_Works
             {
                 m_menuButton[i] = new MenuButton();
                 m_menuButton[i].Index = i;
-                m_menuButton[i].Text = str[i];
+                m_menuButton[i].Text = strCaptions[i];
                 m_menuButton[i].Focus = false;
                 m_menuButton[i].OnButtonClick += new DelegateButtonClick(MenuButton_Click);
 

@@ -93,11 +93,11 @@ namespace WTM_Works
 		}
 		#endregion
 
-		private DelegateButtonClick h;
+		private DelegateButtonClick m_ButtonClick;
 		public event DelegateButtonClick OnButtonClick
 		{
-			add { h += value; }
-			remove { h -= value; }
+			add { m_ButtonClick += value; }
+			remove { m_ButtonClick -= value; }
 		}
 
 		private int m_Index;
@@ -164,7 +164,7 @@ namespace WTM_Works
 		{
 			// Sends the index so listeners need no reference to the button; nothing happens when
 			// none are attached.
-			if(h != null) h(m_Index);
+			if(m_ButtonClick != null) m_ButtonClick(m_Index);
 		}
 
 		private void lblButton_MouseLeave(object sender, System.EventArgs e)

@@ -803,7 +803,7 @@ namespace WTM_Works
 
         private void UpdateParaList(string strCommand, string strValue)
         {
-            int tmp = 0;
+            int nValue = 0;
 
             switch (m_curModeType)
             {
@@ -819,8 +819,8 @@ namespace WTM_Works
                     this.segSignal.Value = strValue;
                     break;
                 case DF_TEST_MODE_IN:      
-                    tmp = Convert.ToInt32(strValue);
-                    m_curExtIn = (ExtIn)tmp;
+                    nValue = Convert.ToInt32(strValue);
+                    m_curExtIn = (ExtIn)nValue;
                     switch (m_curExtIn)
                     {
                         case ExtIn.none:
@@ -839,8 +839,8 @@ namespace WTM_Works
                     break;
 
                 case DF_TEST_MODE_OUT:
-                    tmp = Convert.ToInt32(strValue);
-                    if (tmp == 0)
+                    nValue = Convert.ToInt32(strValue);
+                    if (nValue == 0)
                     {
                         this.ledOutOne.Value = false;
                         this.ledOutTwo.Value = false;
@@ -926,9 +926,6 @@ namespace WTM_Works
         /// <param name="strCommand"></param>
         private void SetData(string strCommand)
         {
-            CSendInfo clSendData = new CSendInfo();
-            clSendData.strCommand = strCommand;
-
             if (this.m_curModeType == DF_TEST_MODE_OUT)
             {
                 this.m_Main.SetParaValue(strCommand, (int)this.m_curExtOut + 1);
@@ -961,9 +958,6 @@ namespace WTM_Works
         /// <param name="strCommand"></param>
         private void GetData(string strCommand)
         {
-            CSendInfo clSendData = new CSendInfo();
-            clSendData.strCommand = strCommand;
-
             this.m_Main.GetParaValue(strCommand);
         }
 
