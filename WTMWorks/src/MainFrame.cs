@@ -2056,7 +2056,7 @@ namespace WTM_Works
                                         tbuffer[i] = m_queueBuf.Dequeue();
                                     }
 
-                                    strCommand = System.Text.Encoding.ASCII.GetString(tbuffer, 2, 2);
+                                    strCommand = System.Text.Encoding.ASCII.GetString(tbuffer, CDefine.DLC_CMD_IDX, CDefine.DLC_CMD_CNT);
 
                                     if (strCommand == "E1" || strCommand == "E2" || strCommand == "E3" || strCommand == "E4" || strCommand == "E5" || strCommand == "E6" || strCommand == "E7" || strCommand == "E8")
                                     {
@@ -2072,15 +2072,15 @@ namespace WTM_Works
                                         nSign = tbuffer[7];
                                         nState1 = tbuffer[5];
                                         nState2 = tbuffer[6];
-                                        strValue = System.Text.Encoding.ASCII.GetString(tbuffer, 8, 7);
+                                        strValue = System.Text.Encoding.ASCII.GetString(tbuffer, CDefine.DLC_VALUE_IDX, CDefine.DLC_VALUE_CNT);
                                     }
 
                                     // 'M' in the ID slot marks an indicator reply (see
                                     // GetIndicatorValue), and nID then stays 0. Otherwise the
                                     // value from ConvertID is undone, e.g. 0xFE gives ID 1.
-                                    if (tbuffer[4] != 'M')
+                                    if (tbuffer[CDefine.DLC_ID_IDX] != 'M')
                                     {
-                                        nID = Convert.ToInt16(255 - tbuffer[4]);
+                                        nID = Convert.ToInt16(255 - tbuffer[CDefine.DLC_ID_IDX]);
                                     }
 
                                     clSendInfo.nState1 = nState1;
@@ -2147,11 +2147,11 @@ namespace WTM_Works
                                             tbuffer[i] = m_queueBuf.Dequeue();
                                         }
 
-                                        strCommand = System.Text.Encoding.ASCII.GetString(tbuffer, 2, 2);
+                                        strCommand = System.Text.Encoding.ASCII.GetString(tbuffer, CDefine.DLC_CMD_IDX, CDefine.DLC_CMD_CNT);
 
-                                        if (tbuffer[4] != 'M')
+                                        if (tbuffer[CDefine.DLC_ID_IDX] != 'M')
                                         {
-                                            nID = Convert.ToInt16(255 - tbuffer[4]);
+                                            nID = Convert.ToInt16(255 - tbuffer[CDefine.DLC_ID_IDX]);
                                         }
 
                                         int year = 0;
@@ -2163,12 +2163,12 @@ namespace WTM_Works
 
                                         string strYearDec = null;
 
-                                        for (int i = 0; i < 6; i++)
+                                        for (int i = 0; i < CDefine.DLC_VALUE_TM_CNT; i++)
                                         {
                                             // Each time field is one byte holding '0' plus its
                                             // value, so 0x30 is subtracted instead of parsing
                                             // ASCII digits; e.g. 0x3C gives 12.
-                                            int dec = Convert.ToInt16(tbuffer[5 + i] - 0x30);
+                                            int dec = Convert.ToInt16(tbuffer[CDefine.DLC_VALUE_TM_TIME_IDX + i] - 0x30);
 
                                             switch (i)
                                             {
@@ -2237,23 +2237,23 @@ namespace WTM_Works
                                         // Convert.ToInt16 drops leading zeros, e.g. "000120" gives
                                         // "120". Six digits above 32767 make it throw
                                         // OverflowException.
-                                        strValue += Convert.ToInt16(System.Text.Encoding.ASCII.GetString(tbuffer, 13, 6)).ToString();
+                                        strValue += Convert.ToInt16(System.Text.Encoding.ASCII.GetString(tbuffer, CDefine.DLC_VALUE_TM_TARE_IDX, CDefine.DLC_VALUE_TM_CNT)).ToString();
                                         strValue += "|";
                                         strValue += System.Text.Encoding.ASCII.GetString(tbuffer, 19, 1);
-                                        strValue += Convert.ToInt16(System.Text.Encoding.ASCII.GetString(tbuffer, 20, 6)).ToString();
+                                        strValue += Convert.ToInt16(System.Text.Encoding.ASCII.GetString(tbuffer, CDefine.DLC_VALUE_TM_NET_IDX, CDefine.DLC_VALUE_TM_CNT)).ToString();
                                         strValue += "|";
 
                                         // Unit bytes 0x60, 0x61 and 0x62 map to kg, lb and ton.
                                         // Any other value leaves the last field empty.
-                                        if (tbuffer[26] == 0x60)
+                                        if (tbuffer[CDefine.DLC_VALUE_TM_UNIT_IDX] == 0x60)
                                         {
                                             strValue += "kg";
                                         }
-                                        else if (tbuffer[26] == 0x61)
+                                        else if (tbuffer[CDefine.DLC_VALUE_TM_UNIT_IDX] == 0x61)
                                         {
                                             strValue += "lb";
                                         }
-                                        else if (tbuffer[26] == 0x62)
+                                        else if (tbuffer[CDefine.DLC_VALUE_TM_UNIT_IDX] == 0x62)
                                         {
                                             strValue += "ton";
                                         }
@@ -2316,11 +2316,11 @@ namespace WTM_Works
                                                 tbuffer[i] = m_queueBuf.Dequeue();
                                             }
 
-                                            strCommand = System.Text.Encoding.ASCII.GetString(tbuffer, 2, 2);
+                                            strCommand = System.Text.Encoding.ASCII.GetString(tbuffer, CDefine.DLC_CMD_IDX, CDefine.DLC_CMD_CNT);
 
-                                            strValue = System.Text.Encoding.ASCII.GetString(tbuffer, 5, 14);
+                                            strValue = System.Text.Encoding.ASCII.GetString(tbuffer, CDefine.DLC_VALUE_SN_IDX, CDefine.DLC_VALUE_SN_CNT);
 
-                                            nID = Convert.ToInt16(255 - tbuffer[4]);
+                                            nID = Convert.ToInt16(255 - tbuffer[CDefine.DLC_ID_IDX]);
 
                                             clSendInfo.nID = nID;
                                             clSendInfo.ackData = SetAckData(tbuffer[1]);
@@ -2417,46 +2417,46 @@ namespace WTM_Works
                     {
                         // Start indexes are 1-based. For example, reply 01 03 02 01 2C plus CRC:
                         // start 4 with length 2 picks indexes 3–4, "012C", which is 300.
-                        nSlaveLen = 7;
-                        nMasterLen = 9;
+                        nSlaveLen = CDefine.MODBUS_RTU_REQ_MAX_LENGTH;
+                        nMasterLen = CDefine.MODBUS_RTU_REQ_MAX_D_LENGTH;
 
-                        nStartIndex = 4;
-                        nIndexLen = 2;
+                        nStartIndex = CDefine.MODBUS_RTU_REQ_IDX;
+                        nIndexLen = CDefine.MODBUS_RTU_REQ_CNT;
 
-                        nStartIndex_Master = 4;
-                        nIndexLen_Master = 4;
+                        nStartIndex_Master = CDefine.MODBUS_RTU_REQ_D_IDX;
+                        nIndexLen_Master = CDefine.MODBUS_RTU_REQ_D_CNT;
                     }
                     else
                     {
                         // In a function 6 echo, start 5 with length 2 picks indexes 4–5, the value
                         // written back.
-                        nSlaveLen = 8;
-                        nMasterLen = 8;
+                        nSlaveLen = CDefine.MODBUS_RTU_WRITE_MAX_LENGTH;
+                        nMasterLen = CDefine.MODBUS_RTU_WRITE_MAX_D_LENGTH;
 
-                        nStartIndex = 5;
-                        nIndexLen = 2;
+                        nStartIndex = CDefine.MODBUS_RTU_WRITE_IDX;
+                        nIndexLen = CDefine.MODBUS_RTU_WRITE_CNT;
                     }
                 }
                 else
                 {
                     if(m_Main.m_curRequest == DF_MODE_READ)
                     {
-                        nSlaveLen = 11;
-                        nMasterLen = 13;
+                        nSlaveLen = CDefine.MODBUS_TCP_REQ_MAX_LENGTH;
+                        nMasterLen = CDefine.MODBUS_TCP_REQ_MAX_D_LENGTH;
 
-                        nStartIndex = 10;
-                        nIndexLen = 2;
+                        nStartIndex = CDefine.MODBUS_TCP_REQ_IDX;
+                        nIndexLen = CDefine.MODBUS_TCP_REQ_CNT;
 
-                        nStartIndex_Master = 10;
-                        nIndexLen_Master = 4;
+                        nStartIndex_Master = CDefine.MODBUS_TCP_REQ_D_IDX;
+                        nIndexLen_Master = CDefine.MODBUS_TCP_REQ_D_CNT;
                     }
                     else
                     {
-                        nSlaveLen = 12;
-                        nMasterLen = 12;
+                        nSlaveLen = CDefine.MODBUS_TCP_WRITE_MAX_LENGTH;
+                        nMasterLen = CDefine.MODBUS_TCP_WRITE_MAX_D_LENGTH;
 
-                        nStartIndex = 11;
-                        nIndexLen = 2;
+                        nStartIndex = CDefine.MODBUS_TCP_WRITE_IDX;
+                        nIndexLen = CDefine.MODBUS_TCP_WRITE_CNT;
                     }
                    
                 }
